@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using KeyboardMouse;
+using MouseKeyboardLibrary;
+using MySql.Data.MySqlClient;
+using BELRINIX.Dlgs;
+using BELRINIX.Misc;
+
+namespace BELRINIX {
+    /// <summary>
+    /// Members take values 0 to 3 in order; reordering changes them.
+    /// </summary>
+    public enum searchTypeEnum {
+        DirectionalBox,
+        GrowingBox,
+        OneBox,
+        None
+    }
+}
