@@ -99,7 +99,7 @@ namespace BELRINIX
 
         #region Forms
 
-        StatusWindowParent stat;
+        StatusForm stat;
         Forms.liveControl BELRINIXControlForm;
         Forms.ComLink comlink;
         Forms.Charts chartForm;
@@ -599,6 +599,7 @@ namespace BELRINIX
             new TimeSpan(0), 'R', 'D'));
             BELRINIXStatic.GasFinderSerial = new gfConnection(this);
             BELRINIXStatic.BelrinixSerial = new belrinixConnection(this);
+            BELRINIXStatic.BelrinixSerial.GearInfo = new GearSlackInfo();
             // The picture box is taken out here, and loadMap adds it back into circleLayout or
             // Scanner on every redraw.
             Scanner.Controls.Add(circleLayout);
@@ -617,7 +618,7 @@ namespace BELRINIX
             BELRINIXStatic.PathList.ItemAdded += new EventHandler<GenericItemEventArgs<Path>>(pathList_ItemAdded);
             BELRINIXStatic.PathList.ItemRemoved += new EventHandler<EventArgs>(pathList_ItemRemoved);
             controlSystem = new Forms.Coordinates();
-            stat = new StatusWindowParent();
+            stat = new StatusForm();
             stat.Font = new Font("Microsoft Sans Serif", 20.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.AddOwnedForm(stat);
             
@@ -630,6 +631,7 @@ namespace BELRINIX
             this.AddOwnedForm(comlink);
 
             chartForm = new Forms.Charts();
+            BELRINIXStatic.GasFinderSerial.Analyse.Add(chartForm);
             this.AddOwnedForm(chartForm);
 
             pathSetup = new Forms.PathSetup();
@@ -711,12 +713,12 @@ namespace BELRINIX
                     {
                         try
                         {
-                            Log.Default.LogLoc = openFolderDialog.SelectedPath + "\\Lanritec\\";
+                            Log.Default.LogLoc = openFolderDialog.SelectedPath + "/Lanritec/";
                             Directory.CreateDirectory(Log.Default.LogLoc);
-                            Directory.CreateDirectory(Log.Default.LogLoc + "Settings\\");
-                            Directory.CreateDirectory(Log.Default.LogLoc + "Projects\\");
-                            Directory.CreateDirectory(Log.Default.LogLoc + "Projects\\Default");
-                            Properties.Reflector.Default.refLoc = Log.Default.LogLoc + "Settings\\";
+                            Directory.CreateDirectory(Log.Default.LogLoc + "Settings/");
+                            Directory.CreateDirectory(Log.Default.LogLoc + "Projects/");
+                            Directory.CreateDirectory(Log.Default.LogLoc + "Projects/Default");
+                            Properties.Reflector.Default.refLoc = Log.Default.LogLoc + "Settings/";
 
                             string refLoc = Properties.Reflector.Default.refLoc + "Default Reflector.txt";
                             // File.Create empties any existing file, so the append below leaves
@@ -1225,13 +1227,13 @@ namespace BELRINIX
             {
                 ((Path)PathCbo.SelectedItem).addData(messages);
             }
-            DataTable er = stat.ErrorInfo;
+            DataTable er = stat.errorInfo;
             DataRow row = er.NewRow();
             row[0] = messages[7];
             row[1] = System.DateTime.Now;
             // The row is inserted at index 0 so the newest status shows first.
             er.Rows.InsertAt(row, 0);
-            stat.ErrorInfo = er;
+            stat.errorInfo = er;
 
             // Parsing uses the invariant culture, so the decimal point is '.' whatever the Windows
             // locale.
@@ -1534,6 +1536,10 @@ namespace BELRINIX
                 controlSystem.turnOffLaser();
                 BELRINIXStatic.GasFinderSerial.systemClose();
                 BELRINIXStatic.BelrinixSerial.systemClose();
+                BELRINIXSettings.Default.Save();
+                Log.Default.Save();
+                MiscSet.Default.Save();
+                Properties.Reflector.Default.Save();
                 if (BELRINIXStatic.SqlCon != null)
                 {
                     if (BELRINIXStatic.SqlCon.State == ConnectionState.Open)

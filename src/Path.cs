@@ -112,7 +112,7 @@ namespace BELRINIX
 
         private double factor = 0.8;
 
-        private autoSearchType autoSearchType;
+        private searchTypeEnum autoSearchType;
 
         private autoSearchDirecion autoSearchDirection;
 
@@ -209,7 +209,7 @@ namespace BELRINIX
 
         #region Properties
 
-        internal autoSearchType AutoSearchType
+        internal searchTypeEnum AutoSearchType
         {
             get { return autoSearchType; }
             set { autoSearchType = value; }

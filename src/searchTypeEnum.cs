@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using KeyboardMouse;
-using MouseKeyboardLibrary;
 using MySql.Data.MySqlClient;
-using BELRINIX.Dlgs;
 using BELRINIX.Misc;
 
 namespace BELRINIX {

@@ -99,9 +99,9 @@ namespace BELRINIX.Connection
         {
             if(Misc.BELRINIXStatic.SqlCon.State == System.Data.ConnectionState.Open)
             {
-                // With a trailing backslash on the folder path, the second-to-last element is the
+                // With a trailing slash on the folder path, the second-to-last element is the
                 // setup folder's own name. That name is used as the setup_name key.
-                string[] folArray = Log.Default.currentProjectFolder.Split('\\');
+                string[] folArray = Log.Default.currentProjectFolder.Split('/');
 
                 string setName = folArray[folArray.Length-2];
 
@@ -183,15 +183,15 @@ namespace BELRINIX.Connection
                         {
                             MiscSet.Default.GfType = dump[6];
 
-                            string fileName = Reflector.Default.refLoc + dump[6].Trim() + " Reflector.txt";
+                            string fileName = Properties.Reflector.Default.refLoc + dump[6].Trim() + " Reflector.txt";
 
-                            if (!fileName.Equals(Reflector.Default.currentRefFile)
+                            if (!fileName.Equals(Properties.Reflector.Default.currentRefFile)
                                 && !File.Exists(fileName))
                             {
-                                File.Copy(Reflector.Default.refLoc + "Default Reflector.txt", fileName);
+                                File.Copy(Properties.Reflector.Default.refLoc + "Default Reflector.txt", fileName);
                             }
 
-                            Reflector.Default.currentRefFile = fileName;
+                            Properties.Reflector.Default.currentRefFile = fileName;
 
 
 
@@ -269,7 +269,7 @@ namespace BELRINIX.Connection
 
         public void changeRef()
         {
-            Owner.RefLoc = Reflector.Default.currentRefFile;
+            Owner.RefLoc = Properties.Reflector.Default.currentRefFile;
         }
 
         /// <summary>

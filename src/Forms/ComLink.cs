@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using BELRINIX.Controls;
-using BELRINIX.Map_Overlay;
-using BELRINIX.Gas_Finder;
 using BELRINIX.Misc;
 
 namespace BELRINIX.Forms
@@ -509,7 +507,7 @@ namespace BELRINIX.Forms
         {
             // The relative path is resolved against the process's current directory. The file
             // opens in whatever application is associated with .pdf files.
-            System.Diagnostics.Process.Start(@"Resources\BELRINIX-manual-CommandReference.pdf");
+            System.Diagnostics.Process.Start(@"Resources/BELRINIX-manual-CommandReference.pdf");
         }
     }
 }

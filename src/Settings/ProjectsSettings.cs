@@ -13,7 +13,7 @@ namespace BELRINIX.Settings {
     /// Settings page listing each folder under the log location's Projects directory as a
     /// selectable project.
     /// </summary>
-    public class ProjectsSettings : OptionsPanel {
+    public partial class ProjectsSettings : OptionsPanel {
         public ProjectsSettings() {
             InitializeComponent();
 
@@ -21,7 +21,7 @@ namespace BELRINIX.Settings {
         }
 
         public void updateLBox() {
-            String LogLoc = Log.Default.LogLoc + "Projects\\";
+            String LogLoc = Log.Default.LogLoc + "Projects/";
             DirectoryInfo projFolder = new DirectoryInfo(LogLoc);
             if (projFolder.Exists) {
                 DirectoryInfo[] projects = projFolder.GetDirectories();
@@ -34,7 +34,7 @@ namespace BELRINIX.Settings {
                     projLBox.SelectedItem = projects.First(x => x.Name == "Default");
                 }
                 catch (Exception) {
-                    Directory.CreateDirectory(Log.Default.LogLoc + "Projects\\Default");
+                    Directory.CreateDirectory(Log.Default.LogLoc + "Projects/Default");
                     updateLBox();
                 }
             }
@@ -48,7 +48,7 @@ namespace BELRINIX.Settings {
         private void projLBox_SelectedIndexChanged(object sender, EventArgs e) {
             // The list holds DirectoryInfo items, so ToString yields the folder name used to build
             // the path.
-            Log.Default.currentProjectFolder = Log.Default.LogLoc + "Projects\\" + projLBox.SelectedItem.ToString() + "\\";
+            Log.Default.currentProjectFolder = Log.Default.LogLoc + "Projects/" + projLBox.SelectedItem.ToString() + "/";
             MessageBox.Show("The current project has been changed to: " + projLBox.SelectedItem.ToString(),
                 "Project changed", MessageBoxButtons.OK);
         }
@@ -56,7 +56,7 @@ namespace BELRINIX.Settings {
         private void addProjBtn_Click(object sender, EventArgs e) {
             // An existing folder raises no error, and an empty name creates only the Projects
             // directory itself.
-            Directory.CreateDirectory(Log.Default.LogLoc + "Projects\\" + projNameTBox.Text);
+            Directory.CreateDirectory(Log.Default.LogLoc + "Projects/" + projNameTBox.Text);
             MessageBox.Show("The project named '" + projNameTBox.Text + "' has been added.",
                 "Project added", MessageBoxButtons.OK);
             projNameTBox.Text = "";
