@@ -1328,6 +1328,12 @@ namespace BELRINIX
         /// <param name="e">Event receives</param>
         private void BELRINIXInterface_Resize(object sender, EventArgs e)
         {
+            // Auto scaling can resize the form inside InitializeComponent, before the diagram
+            // exists; the constructor draws it once it does.
+            if (circleLayout == null)
+            {
+                return;
+            }
             // Scanner is made square at the smaller side of diagramPanel and centred in it, so the
             // rings are never clipped.
             Scanner.Size = new System.Drawing.Size(diagramPanel.Width, diagramPanel.Height);
