@@ -211,6 +211,16 @@ namespace Microsoft.VisualBasic.PowerPacks
 
         public ShapeCollection Shapes { get; private set; }
 
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null)
+            {
+                Parent.ControlAdded += (sender, args) => SendToBack();
+                SendToBack();
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
