@@ -174,6 +174,9 @@ namespace BELRINIX.Tests
                 foreach (string name in new[] { "currentPath", "targetPath" }) SetField(typeof(BELRINIXStatic), name, null);
                 foreach (string name in new[] { "isScanning", "isMoving" }) SetField(typeof(BELRINIXStatic), name, false);
                 BELRINIXStatic.Delay = 0;
+                BELRINIX.Forms.ComLink.BELRINIXRecieve = new GenericList<string>();
+                BELRINIX.Forms.ComLink.BELRINIXSend = new GenericList<string>();
+                BELRINIX.Forms.ComLink.GasFinderRecieve = new GenericList<string>();
                 window = new Interface();
                 window.Show();
                 Pump(() => false, 300);
@@ -211,8 +214,7 @@ namespace BELRINIX.Tests
             process = Process.Start(info);
             for (int ready = 0; ready < 2;)
                 if (process.StandardOutput.ReadLine().Contains("ready")) ready++;
-            process.OutputDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
+            new Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         }
 
         public void Dispose()
