@@ -15,6 +15,13 @@ namespace BELRINIX.Misc {
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Shown without taking the focus, so the arrow keys keep aiming the head.
+        /// </summary>
+        protected override bool ShowWithoutActivation {
+            get { return true; }
+        }
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent() {
