@@ -204,6 +204,11 @@ namespace BELRINIX.Tests
         public readonly string Head = "/tmp/bt-head-" + Guid.NewGuid().ToString("N").Substring(0, 8);
         public readonly string GasFinder = "/tmp/bt-gf-" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
+        readonly List<string> output = new List<string>();
+
+        /// <summary>What the stand-ins printed since they started.</summary>
+        public List<string> Output { get { lock (output) return new List<string>(output); } }
+
         public Devices(string key = "SN0001", string reflector = null, double interval = 0.2)
         {
             string args = Support.Root + "/stubs/devices.py --head " + Head + " --gasfinder " + GasFinder + " --key " + key
@@ -214,7 +219,11 @@ namespace BELRINIX.Tests
             process = Process.Start(info);
             for (int ready = 0; ready < 2;)
                 if (process.StandardOutput.ReadLine().Contains("ready")) ready++;
-            new Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                for (string line; (line = process.StandardOutput.ReadLine()) != null;)
+                    lock (output) output.Add(line);
+            }) { IsBackground = true }.Start();
         }
 
         public void Dispose()
