@@ -77,5 +77,30 @@ namespace BELRINIX.Tests
                 Assert.Equal(new[] { "Bit 1", "Bit 4" }, bits.Items.Cast<string>());
             });
         }
+    
+        [Fact]
+        public void ClosingAsksThenTurnsTheLaserOffAndClosesThePorts()
+        {
+            Interface window = Support.Start();
+            using (Devices devices = new Devices())
+            {
+                Support.Ui(() =>
+                {
+                    BELRINIXStatic.BelrinixSerial.setup(devices.Head, 9600);
+                    BELRINIXStatic.GasFinderSerial.setup(devices.GasFinder, 9600, "GasFinder");
+                    Support.Pump(() => false, 500);
+                    // Yes ends the message loop (Application.ExitThread); Support starts another.
+                    window.Close();
+                });
+                Assert.Contains("Are you sure you want to close this program", Support.Messages);
+                Assert.False(BELRINIXStatic.GasFinderSerial.LivePort.IsOpen || BELRINIXStatic.BelrinixSerial.LivePort.IsOpen);
+                Assert.True(SpinWait(() => devices.Output.Contains("gasfinder: laser off")));
+            }
+        }
+
+        static bool SpinWait(Func<bool> until)
+        {
+            return System.Threading.SpinWait.SpinUntil(until, 5000);
+        }
     }
 }

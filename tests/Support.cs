@@ -41,16 +41,16 @@ namespace BELRINIX.Tests
         /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
         public static void Ui(Action action)
         {
-            if (host == null)
+            // Closing the main window ends its thread's message loop: a host that no longer
+            // answers is replaced by a new UI thread.
+            if (host == null || !host.BeginInvoke((MethodInvoker)(() => { })).AsyncWaitHandle.WaitOne(3000))
             {
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
                     host = new Form();
                     IntPtr handle = host.Handle;
-                    System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
-                    answer.Tick += (s, e) => AnswerDialogs();
-                    answer.Start();
+                    Answering();
                     ready.Set();
                     Application.Run();
                 });
@@ -62,6 +62,14 @@ namespace BELRINIX.Tests
             Exception error = null;
             host.Invoke((MethodInvoker)(() => { try { action(); } catch (Exception e) { error = e; } }));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Answers the dialogs that the calling thread's windows open.</summary>
+        public static void Answering()
+        {
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+            answer.Tick += (s, e) => AnswerDialogs();
+            answer.Start();
         }
 
         static void AnswerDialogs()
@@ -166,32 +174,38 @@ namespace BELRINIX.Tests
             Ui(() =>
             {
                 foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
-                    if (form != host) form.Dispose();
-                foreach (System.Configuration.ApplicationSettingsBase settings in new System.Configuration.ApplicationSettingsBase[] { BELRINIXSettings.Default, Log.Default, MiscSet.Default, Properties.Reflector.Default })
-                    settings.Reset();
-                if (!firstStart) LogFolder();
-                SetField(typeof(BELRINIXStatic), "pathList", new GenericList<Path>());
-                foreach (string name in new[] { "currentPath", "targetPath" }) SetField(typeof(BELRINIXStatic), name, null);
-                foreach (string name in new[] { "isScanning", "isMoving" }) SetField(typeof(BELRINIXStatic), name, false);
-                BELRINIXStatic.Delay = 0;
-                BELRINIX.Forms.ComLink.BELRINIXRecieve = new GenericList<string>();
-                BELRINIX.Forms.ComLink.BELRINIXSend = new GenericList<string>();
-                BELRINIX.Forms.ComLink.GasFinderRecieve = new GenericList<string>();
-                window = new Interface();
-                window.Show();
+                    if (form != host && !form.InvokeRequired) form.Dispose();
+                window = Build(firstStart);
                 Pump(() => false, 300);
             });
+            return window;
+        }
+
+        /// <summary>
+        /// Builds and shows the main window on the calling thread, with fresh settings and state.
+        /// </summary>
+        public static Interface Build(bool firstStart = false)
+        {
+            foreach (System.Configuration.ApplicationSettingsBase settings in new System.Configuration.ApplicationSettingsBase[] { BELRINIXSettings.Default, Log.Default, MiscSet.Default, Properties.Reflector.Default })
+                settings.Reset();
+            if (!firstStart) LogFolder();
+            SetField(typeof(BELRINIXStatic), "pathList", new GenericList<Path>());
+            foreach (string name in new[] { "currentPath", "targetPath" }) SetField(typeof(BELRINIXStatic), name, null);
+            foreach (string name in new[] { "isScanning", "isMoving" }) SetField(typeof(BELRINIXStatic), name, false);
+            BELRINIXStatic.Delay = 0;
+            BELRINIX.Forms.ComLink.BELRINIXRecieve = new GenericList<string>();
+            BELRINIX.Forms.ComLink.BELRINIXSend = new GenericList<string>();
+            BELRINIX.Forms.ComLink.GasFinderRecieve = new GenericList<string>();
+            Interface window = new Interface();
+            window.Show();
             return window;
         }
 
         /// <summary>Closes the serial ports the last test opened.</summary>
         public static void ClosePorts()
         {
-            Ui(() =>
-            {
-                if (BELRINIXStatic.GasFinderSerial != null) BELRINIXStatic.GasFinderSerial.systemClose();
-                if (BELRINIXStatic.BelrinixSerial != null) BELRINIXStatic.BelrinixSerial.systemClose();
-            });
+            if (BELRINIXStatic.GasFinderSerial != null) BELRINIXStatic.GasFinderSerial.systemClose();
+            if (BELRINIXStatic.BelrinixSerial != null) BELRINIXStatic.BelrinixSerial.systemClose();
         }
     }
 
