@@ -1,14 +1,70 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
+using BELRINIX.Misc;
 
 namespace BELRINIX.Settings {
     /// <summary>
-    /// Settings window (skeleton, to be completed).
+    /// The settings window. Lists its pages by DisplayName on the left and shows the chosen one
+    /// on the right, resizing itself to fit that page.
     /// </summary>
-    public class SettingMain : Form {
-        public RefTable RefTable { get; } = new RefTable();
-    }
+    public partial class SettingMain : Form {
+        #region Constructors
 
-    public class RefTable : OptionsPanel {
-        public void loadDisplay() { }
+        public SettingMain() {
+            InitializeComponent();
+            this.Cursor = BELRINIXStatic.CreateCursor();
+            pageList.Items.AddRange(new OptionsPanel[] { graphSetting, projectsSettings, refTable, connectionSettings });
+            // Selecting the first page shows it and sizes the window to it.
+            pageList.SelectedIndex = 0;
+        }
+
+        #endregion Constructors
+
+        #region Properties
+
+        /// <summary>
+        /// The reflector page, reloaded by the main window when the reflector file changes.
+        /// </summary>
+        public RefTable RefTable {
+            get { return refTable; }
+        }
+
+        #endregion Properties
+
+        #region Methods
+
+        /// <summary>
+        /// Shows the given page and hides the others, and sizes the window to the list plus the
+        /// page's WidthChange and HeightChange.
+        /// </summary>
+        /// <param name="page">the page to show</param>
+        private void showPage(OptionsPanel page) {
+            foreach (Control other in pagePanel.Controls) {
+                other.Visible = other == page;
+            }
+            // WidthChange and HeightChange are in the 16 x 31 font units the pages were laid out
+            // in, so they are scaled as the font scaled the page's controls.
+            Size pageSize = new Size((int)(page.WidthChange * CurrentAutoScaleDimensions.Width / 16F),
+                (int)(page.HeightChange * CurrentAutoScaleDimensions.Height / 31F));
+            page.Location = new Point(0, 0);
+            page.Size = pageSize;
+            this.ClientSize = new Size(pageList.Width + pageSize.Width,
+                Math.Max(pageSize.Height, pageList.PreferredHeight));
+        }
+
+        private void pageList_SelectedIndexChanged(object sender, EventArgs e) {
+            showPage((OptionsPanel)pageList.SelectedItem);
+        }
+
+        private void SettingMain_FormClosing(object sender, FormClosingEventArgs e) {
+            // Closing only hides the window, so the Settings button can show it again.
+            if (e.CloseReason != CloseReason.FormOwnerClosing) {
+                Hide();
+                e.Cancel = true;
+            }
+        }
+
+        #endregion Methods
     }
 }
