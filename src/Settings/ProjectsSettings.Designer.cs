@@ -52,6 +52,7 @@ namespace BELRINIX.Settings {
             // 
             // projLBox
             // 
+            this.projLBox.DisplayMember = "Name";
             this.projLBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.projLBox.FormattingEnabled = true;
             this.projLBox.ItemHeight = 31;

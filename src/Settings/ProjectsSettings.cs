@@ -46,10 +46,10 @@ namespace BELRINIX.Settings {
         }
 
         private void projLBox_SelectedIndexChanged(object sender, EventArgs e) {
-            // The list holds DirectoryInfo items, so ToString yields the folder name used to build
-            // the path.
-            Log.Default.currentProjectFolder = Log.Default.LogLoc + "Projects/" + projLBox.SelectedItem.ToString() + "/";
-            MessageBox.Show("The current project has been changed to: " + projLBox.SelectedItem.ToString(),
+            // The list holds DirectoryInfo items; Name is the folder name used to build the path
+            // (Mono's ToString gives the full path).
+            Log.Default.currentProjectFolder = Log.Default.LogLoc + "Projects/" + ((DirectoryInfo)projLBox.SelectedItem).Name + "/";
+            MessageBox.Show("The current project has been changed to: " + ((DirectoryInfo)projLBox.SelectedItem).Name,
                 "Project changed", MessageBoxButtons.OK);
         }
 
