@@ -53,6 +53,21 @@ namespace BELRINIX.Settings {
                 Math.Max(pageSize.Height, pageList.PreferredHeight));
         }
 
+        /// <summary>
+        /// Shown at start-up before its owner, the main window: once the owner shows, a TopMost
+        /// settings window is raised over it (without a window manager TopMost does not do it).
+        /// </summary>
+        protected override void OnShown(EventArgs e) {
+            base.OnShown(e);
+            if (Owner != null && !Owner.Visible) {
+                Owner.Shown += (owner, args) => {
+                    if (TopMost && Visible) {
+                        BringToFront();
+                    }
+                };
+            }
+        }
+
         private void pageList_SelectedIndexChanged(object sender, EventArgs e) {
             showPage((OptionsPanel)pageList.SelectedItem);
         }
