@@ -158,7 +158,7 @@ namespace Microsoft.VisualBasic.PowerPacks
     }
 
     /// <summary>
-    /// The shapes of a ShapeContainer, painted in the order they were added.
+    /// The shapes of a ShapeContainer; the first one is in front, the last one at the back.
     /// </summary>
     public class ShapeCollection : IEnumerable
     {
@@ -225,9 +225,10 @@ namespace Microsoft.VisualBasic.PowerPacks
         {
             base.OnPaint(e);
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            foreach (Shape shape in Shapes.Items.ToArray())
+            Shape[] shapes = Shapes.Items.ToArray();
+            for (int i = shapes.Length - 1; i >= 0; i--)
             {
-                shape.Draw(e.Graphics);
+                shapes[i].Draw(e.Graphics);
             }
         }
 
@@ -235,10 +236,8 @@ namespace Microsoft.VisualBasic.PowerPacks
         {
             base.OnMouseDown(e);
             if (e.Button != MouseButtons.Right) return;
-            List<Shape> items = Shapes.Items;
-            for (int i = items.Count - 1; i >= 0; i--)
+            foreach (Shape shape in Shapes.Items)
             {
-                Shape shape = items[i];
                 if (shape.Enabled && shape.ContextMenuStrip != null && shape.HitTest(e.Location))
                 {
                     shape.ContextMenuStrip.Show(this, e.Location);
