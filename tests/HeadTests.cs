@@ -33,7 +33,8 @@ namespace BELRINIX.Tests
                     Assert.Equal('L', BELRINIXStatic.PanDirection);
                     Assert.Equal('U', BELRINIXStatic.TiltDirection);
                     GearSlackInfo gear = BELRINIXStatic.BelrinixSerial.GearInfo;
-                    Assert.Equal(('L', 5750), (gear.PanDirection, gear.PanPosition));
+                    // The tracker took the move left to 5750: going right now reverses the axis.
+                    Assert.Equal(5810, gear.slackTarget(5800, 10, 'R', true));
                 });
             }
         }

@@ -9,22 +9,6 @@ namespace BELRINIX.Misc {
         private char tiltDirection = 'D';
         private int tiltPosition;
 
-        public char PanDirection {
-            get { return panDirection; }
-        }
-
-        public int PanPosition {
-            get { return panPosition; }
-        }
-
-        public char TiltDirection {
-            get { return tiltDirection; }
-        }
-
-        public int TiltPosition {
-            get { return tiltPosition; }
-        }
-
         public void gearSlackTracking(char direction, int position) {
             if (direction == 'R' || direction == 'L') {
                 panDirection = direction;
