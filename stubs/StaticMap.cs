@@ -4,10 +4,6 @@
 // stubs/mapserver.py on this machine).
 using System;
 
-namespace Google.Api.Maps.Service
-{
-}
-
 namespace Google.Api.Maps.Service.StaticMaps
 {
     public class StaticMap

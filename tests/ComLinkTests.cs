@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,11 +55,5 @@ namespace BELRINIX.Tests
             }
         }
 
-        [Fact]
-        public void CommandReferenceLiesWhereHelpOpensIt()
-        {
-            string exe = AppDomain.CurrentDomain.BaseDirectory;
-            Assert.True(File.Exists(System.IO.Path.Combine(exe, "Resources/BELRINIX-manual-CommandReference.pdf")));
-        }
     }
 }

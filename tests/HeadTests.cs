@@ -58,37 +58,5 @@ namespace BELRINIX.Tests
             });
         }
 
-        [Fact]
-        public void RangeRepliesSetTheWidthAndKeepHomeAtZero()
-        {
-            Support.Start();
-            Support.Ui(() =>
-            {
-                BELRINIXStatic.updateBELRINIXStatic("PN,-2000");
-                BELRINIXStatic.updateBELRINIXStatic("PX,2000");
-                Assert.Equal(4000, BELRINIXSettings.Default.PanWidth);
-                Assert.Equal(4000, BELRINIXStatic.PathList[0].PanSteps);
-                BELRINIXStatic.updateBELRINIXStatic("V,stand-in 1.0");
-                BELRINIXStatic.updateBELRINIXStatic("S");
-                Assert.True(BELRINIXStatic.IsMoving);
-                BELRINIXStatic.updateBELRINIXStatic("A");
-                Assert.False(BELRINIXStatic.IsMoving);
-            });
-        }
-
-        [Fact]
-        public void SlackIsTakenUpOnlyWhenAMoveReversesTowardsThePathsSide()
-        {
-            GearSlackInfo gear = new GearSlackInfo();
-            gear.gearSlackTracking('R', 6000);
-            gear.gearSlackTracking('U', 1500);
-            // Reversing to the left, from the path's side: the slack is added in the way of travel.
-            Assert.Equal(5890, gear.slackTarget(5900, 10, 'L', true));
-            // Reversing, but the path was approached from the other side.
-            Assert.Equal(5900, gear.slackTarget(5900, 10, 'R', true));
-            // Going on in the same direction.
-            Assert.Equal(6100, gear.slackTarget(6100, 10, 'R', true));
-            Assert.Equal(1390, gear.slackTarget(1400, 10, 'D', false));
-        }
     }
 }

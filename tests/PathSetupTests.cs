@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BELRINIX.Forms;
@@ -57,18 +56,5 @@ namespace BELRINIX.Tests
             });
         }
 
-        [Fact]
-        public void NewReflectorFileRefillsTheReflectorChoice()
-        {
-            Interface window = Support.Start();
-            string file = Properties.Reflector.Default.refLoc + "SN9 Reflector.txt";
-            File.WriteAllText(file, "Type\tMinLight\tMaxLight\tR2\nTiny\t500\t900\t80\n");
-            Support.Ui(() =>
-            {
-                window.RefLoc = file;
-                ComboBox choice = Support.Field<ComboBox>(Support.Field(window, "pathSetup"), "refCbo");
-                Assert.Equal(new[] { "Tiny" }, choice.Items.Cast<Reflector>().Select(r => r.Type));
-            });
-        }
     }
 }

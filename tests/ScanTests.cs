@@ -89,12 +89,17 @@ namespace BELRINIX.Tests
                     BELRINIXStatic.BelrinixSerial.setup(devices.Head, 9600);
                     BELRINIXStatic.GasFinderSerial.setup(devices.GasFinder, 9600, "GasFinder");
                     Support.Pump(() => false, 500);
+                    Support.Field<RadioButton>(Support.Field(Support.Field(window, "settings"), "graphSetting"), "PPMM").Checked = true;
                     // Yes ends the message loop (Application.ExitThread); Support starts another.
                     window.Close();
                 });
                 Assert.Contains("Are you sure you want to close this program", Support.Messages);
                 Assert.False(BELRINIXStatic.GasFinderSerial.LivePort.IsOpen || BELRINIXStatic.BelrinixSerial.LivePort.IsOpen);
                 Assert.True(SpinWait(() => devices.Output.Contains("gasfinder: laser off")));
+                // The choice and the untouched defaults come back at the next start.
+                Properties.MiscSet.Default.Reload();
+                Properties.Log.Default.Reload();
+                Assert.Equal(("PPMM", "GVL"), (Properties.MiscSet.Default.ScanType, Properties.Log.Default.logType));
             }
         }
 

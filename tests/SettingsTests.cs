@@ -43,7 +43,7 @@ namespace BELRINIX.Tests
         }
 
         [Fact]
-        public void ReflectorPageShowsTheCurrentFileAndANewOneAtOnce()
+        public void ReflectorPageAndPathSetupShowTheCurrentFileAndANewOneAtOnce()
         {
             Interface window = Support.Start();
             Support.Ui(() =>
@@ -56,6 +56,8 @@ namespace BELRINIX.Tests
                 File.WriteAllText(file, "Type\tMinLight\tMaxLight\tR2\nTiny\t500\t900\t80\n");
                 window.RefLoc = file;
                 Assert.Equal(new object[] { "Tiny", 500.0, 900.0, 80.0 }, table.Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
+                ComboBox choice = Support.Field<ComboBox>(Support.Field(window, "pathSetup"), "refCbo");
+                Assert.Equal(new[] { "Tiny" }, choice.Items.Cast<Reflector>().Select(r => r.Type));
             });
         }
 

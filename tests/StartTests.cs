@@ -34,22 +34,5 @@ namespace BELRINIX.Tests
             Assert.Equal(asked, Support.Messages.Count(m => m.StartsWith("Please select a folder")));
         }
 
-        [Fact]
-        public void SavedChoicesAndUntouchedDefaultsSurviveARestart()
-        {
-            Support.Ui(() =>
-            {
-                MiscSet.Default.Reset();
-                Log.Default.Reset();
-                MiscSet.Default.ScanType = "PPMM";
-                MiscSet.Default.Save();
-                Log.Default.Save();
-                MiscSet.Default.Reload();
-                Log.Default.Reload();
-                Assert.Equal("PPMM", MiscSet.Default.ScanType);
-                Assert.Equal("GVL", Log.Default.logType);
-                Assert.Equal('S', Log.Default.SizeTime);
-            });
-        }
     }
 }

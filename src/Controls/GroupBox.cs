@@ -4,13 +4,11 @@ using System.Windows.Forms;
 
 namespace BELRINIX.Controls {
     /// <summary>
-    /// Group box that draws its border in BorderColor and its title at TextAlligment.
+    /// Group box that draws its border in BorderColor and its title at the left.
     /// </summary>
     public class GroupBox : System.Windows.Forms.GroupBox {
         public enum AllignmentType {
-            Left,
-            Center,
-            Right
+            Left
         }
 
         private Color borderColor = Color.Black;
@@ -36,17 +34,14 @@ namespace BELRINIX.Controls {
             set { borderColor1 = value; Invalidate(); }
         }
 
-        /// <summary>
-        /// Draws a check box before the title.
-        /// </summary>
         public bool CheckBox {
             get { return checkBox; }
-            set { checkBox = value; Invalidate(); }
+            set { checkBox = value; }
         }
 
         public bool CheckBoxChecked {
             get { return checkBoxChecked; }
-            set { checkBoxChecked = value; Invalidate(); }
+            set { checkBoxChecked = value; }
         }
 
         public AllignmentType TextAlligment {
@@ -58,33 +53,16 @@ namespace BELRINIX.Controls {
             Graphics g = e.Graphics;
             g.Clear(BackColor);
             Size text = TextRenderer.MeasureText(Text, Font);
-            int boxSize = checkBox ? text.Height : 0;
-            int titleWidth = text.Width + boxSize;
             int top = text.Height / 2;
-            int x;
-            switch (textAlligment) {
-                case AllignmentType.Center:
-                    x = (Width - titleWidth) / 2;
-                    break;
-                case AllignmentType.Right:
-                    x = Width - titleWidth - 8;
-                    break;
-                default:
-                    x = 8;
-                    break;
-            }
+            int x = 8;
             using (Pen pen = new Pen(ContainsFocus ? borderColor1 : borderColor)) {
                 Rectangle border = new Rectangle(0, top, Width - 1, Height - top - 1);
                 g.DrawRectangle(pen, border);
             }
             using (Brush back = new SolidBrush(BackColor)) {
-                g.FillRectangle(back, x, 0, titleWidth, text.Height);
+                g.FillRectangle(back, x, 0, text.Width, text.Height);
             }
-            if (checkBox) {
-                ControlPaint.DrawCheckBox(g, x + 2, 2, boxSize - 4, boxSize - 4,
-                    checkBoxChecked ? ButtonState.Checked : ButtonState.Normal);
-            }
-            TextRenderer.DrawText(g, Text, Font, new Point(x + boxSize, 0),
+            TextRenderer.DrawText(g, Text, Font, new Point(x, 0),
                 Enabled ? ForeColor : SystemColors.GrayText);
         }
 

@@ -87,14 +87,9 @@ namespace BELRINIX.Forms
         public void reloadReflector()
         {
             refCbo.Items.Clear();
-            string file = Reflector.currentFile();
-            // At start-up the reflector file may not be made yet; the choice stays empty then.
-            if (File.Exists(file))
+            foreach (Reflector reflector in Reflector.readFile(Reflector.currentFile()))
             {
-                foreach (Reflector reflector in Reflector.readFile(file))
-                {
-                    refCbo.Items.Add(reflector);
-                }
+                refCbo.Items.Add(reflector);
             }
             if (refCbo.Items.Count > 0)
             {

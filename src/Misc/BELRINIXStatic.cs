@@ -211,15 +211,23 @@ namespace BELRINIX.Misc {
                 switch (code) {
                     case "PN":
                     case "PX":
-                        if (code == "PN") panMin = value; else panMax = value;
+                        if (code == "PN")
+                            panMin = value;
+                        else
+                            panMax = value;
                         settings.PanWidth = panMax - panMin;
-                        if (pathList.Count > 0) pathList[0].PanSteps = settings.PanWidth;
+                        if (pathList.Count > 0)
+                            pathList[0].PanSteps = settings.PanWidth;
                         break;
                     case "TN":
                     case "TX":
-                        if (code == "TN") tiltMin = value; else tiltMax = value;
+                        if (code == "TN")
+                            tiltMin = value;
+                        else
+                            tiltMax = value;
                         settings.TiltHeight = tiltMax - tiltMin;
-                        if (pathList.Count > 0) pathList[0].TiltSteps = settings.TiltHeight;
+                        if (pathList.Count > 0)
+                            pathList[0].TiltSteps = settings.TiltHeight;
                         break;
                     case "PR":
                         if (value != settings.PRdeg) {
@@ -237,12 +245,14 @@ namespace BELRINIX.Misc {
                         break;
                     case "PP":
                         value += settings.PanWidth;
-                        if (value != currentPan) panDirection = value > currentPan ? 'R' : 'L';
+                        if (value != currentPan)
+                            panDirection = value > currentPan ? 'R' : 'L';
                         currentPan = value;
                         break;
                     case "TP":
                         value += settings.TiltHeight;
-                        if (value != currentTilt) tiltDirection = value > currentTilt ? 'U' : 'D';
+                        if (value != currentTilt)
+                            tiltDirection = value > currentTilt ? 'U' : 'D';
                         currentTilt = value;
                         break;
                 }

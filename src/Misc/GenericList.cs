@@ -20,7 +20,6 @@ namespace BELRINIX.Misc {
 
         public T this[int index] {
             get { return items[index]; }
-            set { items[index] = value; }
         }
 
         public void Add(T item) {

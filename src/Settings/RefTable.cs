@@ -1,5 +1,3 @@
-using System.IO;
-
 namespace BELRINIX.Settings {
     /// <summary>
     /// Settings page showing the current reflector file as a table, one reflector type a row.
@@ -16,11 +14,8 @@ namespace BELRINIX.Settings {
         /// </summary>
         public void loadDisplay() {
             refGrid.Rows.Clear();
-            string file = Reflector.currentFile();
-            if (File.Exists(file)) {
-                foreach (Reflector reflector in Reflector.readFile(file)) {
-                    refGrid.Rows.Add(reflector.Type, reflector.MinLight, reflector.MaxLight, reflector.R2);
-                }
+            foreach (Reflector reflector in Reflector.readFile(Reflector.currentFile())) {
+                refGrid.Rows.Add(reflector.Type, reflector.MinLight, reflector.MaxLight, reflector.R2);
             }
         }
     }

@@ -24,12 +24,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         public DashStyle BorderStyle { get; set; } = DashStyle.Solid;
         public bool Enabled { get; set; } = true;
         public ContextMenuStrip ContextMenuStrip { get; set; }
-        public ShapeContainer Parent { get; internal set; }
-
-        public void Invalidate()
-        {
-            if (Parent != null) Parent.Invalidate();
-        }
 
         internal Pen CreatePen()
         {
@@ -47,8 +41,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         public int Y1 { get; set; }
         public int X2 { get; set; }
         public int Y2 { get; set; }
-
-        public LineShape() { }
 
         public LineShape(int x1, int y1, int x2, int y2)
         {
@@ -83,8 +75,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         public Size Size { get; set; }
         public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
         public int Height { get { return Size.Height; } set { Size = new Size(Size.Width, value); } }
-        public int Left { get { return Location.X; } set { Location = new Point(value, Location.Y); } }
-        public int Top { get { return Location.Y; } set { Location = new Point(Location.X, value); } }
         public Color BackColor { get; set; } = SystemColors.Control;
         public BackStyle BackStyle { get; set; } = BackStyle.Transparent;
         public FillStyle FillStyle { get; set; } = FillStyle.Transparent;
@@ -176,7 +166,6 @@ namespace Microsoft.VisualBasic.PowerPacks
 
         public void Add(Shape shape)
         {
-            shape.Parent = owner;
             list.Add(shape);
             owner.Invalidate();
         }
