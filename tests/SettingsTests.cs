@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,6 +59,30 @@ namespace BELRINIX.Tests
                 Assert.Equal(new object[] { "Tiny", 500.0, 900.0, 80.0 }, table.Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
                 ComboBox choice = Support.Field<ComboBox>(Support.Field(window, "pathSetup"), "refCbo");
                 Assert.Equal(new[] { "Tiny" }, choice.Items.Cast<Reflector>().Select(r => r.Type));
+            });
+        }
+
+        [Fact]
+        public void ChosenButtonsAndTickedBoxesLookDifferent()
+        {
+            Interface window = Support.Start();
+            Support.Ui(() =>
+            {
+                GraphSetting graph = Support.Field<GraphSetting>(Support.Field(window, "settings"), "graphSetting");
+                RadioButton ppm = Support.Field<RadioButton>(graph, "PPM");
+                System.Reflection.MethodInfo boxPaint = typeof(Interface).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(object), typeof(PaintEventArgs) }, null);
+                Func<Action<PaintEventArgs>, Bitmap> draw = paint =>
+                {
+                    Bitmap image = new Bitmap(100, 35);
+                    using (Graphics g = Graphics.FromImage(image)) paint(new PaintEventArgs(g, new Rectangle(0, 0, 100, 35)));
+                    return image;
+                };
+                Func<Bitmap, Bitmap, bool> same = (a, b) => Enumerable.Range(0, 100 * 35).All(i => a.GetPixel(i % 100, i / 100) == b.GetPixel(i % 100, i / 100));
+                Bitmap chosen = draw(e => Support.Call(ppm, "OnPaint", e));
+                Support.Field<RadioButton>(graph, "PPMM").Checked = true;
+                Assert.False(same(chosen, draw(e => Support.Call(ppm, "OnPaint", e))));
+                Bitmap ticked = draw(e => boxPaint.Invoke(window, new object[] { new CheckBox { Checked = true }, e }));
+                Assert.False(same(ticked, draw(e => boxPaint.Invoke(window, new object[] { new CheckBox(), e }))));
             });
         }
 
