@@ -1313,7 +1313,7 @@ namespace BELRINIX
             // when scanning starts.
             if (!pathSetup.Visible)
             {
-                BELRINIXStatic.moveBELRINIX(BELRINIXStatic.CurrentPath.PanSteps, BELRINIXStatic.CurrentPath.TiltSteps, true);
+                BELRINIXStatic.moveBELRINIX(BELRINIXStatic.CurrentPath, true);
             }
             // The dwell is shown as a time counted from midnight; for example, 90 s shows
             // 00:01:30. A dwell of 24 h or more wraps.
@@ -1372,7 +1372,7 @@ namespace BELRINIX
                 BELRINIXStatic.CurrentPath = ((Path)PathCbo.SelectedItem);
                 
 
-                BELRINIXStatic.moveBELRINIX(BELRINIXStatic.CurrentPath.PanSteps, BELRINIXStatic.CurrentPath.TiltSteps, false);
+                BELRINIXStatic.moveBELRINIX(BELRINIXStatic.CurrentPath, false);
                 BELRINIXStatic.GasFinderSerial.startScan();
                 setTimer();
                 createImage();

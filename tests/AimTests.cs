@@ -45,6 +45,33 @@ namespace BELRINIX.Tests
         }
 
         [Fact]
+        public void QuickArrowKeysAddUpAndTheAimWindowKeepsTheKeys()
+        {
+            Interface window = Support.Start();
+            using (Devices devices = new Devices())
+            {
+                Support.Ui(() =>
+                {
+                    BELRINIXStatic.BelrinixSerial.setup(devices.Head, 9600);
+                    Assert.True(Support.Pump(() => ComLink.BELRINIXRecieve.Contains("TP,0")));
+                    Support.Call(window, "aimBtn_Click", null, EventArgs.Empty);
+                    Form aimWindow = Support.Field<Form>(window, "BELRINIXControlForm");
+                    Coordinates aim = Support.Field<Coordinates>(window, "controlSystem");
+                    Support.Field<CheckBox>(aim, "keyCBox").Checked = true;
+                    Form spinner = Support.Field<Form>(BELRINIXStatic.BelrinixSerial, "moving");
+                    for (int press = 0; press < 3; press++)
+                    {
+                        Assert.True((bool)Support.Call(aim, "ProcessCmdKey", new Message(), Keys.Up));
+                        Support.Pump(() => false, 100);
+                    }
+                    Assert.True(Support.Pump(() => BELRINIXStatic.CurrentTilt == 1503 && !spinner.Visible));
+                    Support.Pump(() => false, 300);
+                    Assert.True(aimWindow.ContainsFocus && !spinner.ContainsFocus);
+                });
+            }
+        }
+
+        [Fact]
         public void AutoAimPathOutOfRangeSettlesWhereTheLightIs()
         {
             Interface window = Support.Start();

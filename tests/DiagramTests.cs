@@ -50,6 +50,12 @@ namespace BELRINIX.Tests
                 Near(new Point(Centre().X, Centre().Y - radius), north.getCoords());
                 Support.Call(window, "Reset_Click", null, EventArgs.Empty);
                 Near(centre, Centre());
+
+                // After the window grows the diagram stays centred in its panel.
+                Control scanner = Support.Field<Control>(window, "Scanner");
+                window.Size = new Size(window.Width + 300, window.Height + 200);
+                Support.Pump(() => false, 300);
+                Near(new Point(scanner.Width / 2, scanner.Height / 2), Centre());
             });
         }
 

@@ -1,9 +1,11 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BELRINIX.Forms;
 using BELRINIX.Misc;
 using BELRINIX.Properties;
+using Microsoft.VisualBasic.PowerPacks;
 using Xunit;
 
 namespace BELRINIX.Tests
@@ -32,9 +34,6 @@ namespace BELRINIX.Tests
                     Assert.Equal(5750, BELRINIXStatic.CurrentPan);
                     Assert.Equal('L', BELRINIXStatic.PanDirection);
                     Assert.Equal('U', BELRINIXStatic.TiltDirection);
-                    GearSlackInfo gear = BELRINIXStatic.BelrinixSerial.GearInfo;
-                    // The tracker took the move left to 5750: going right now reverses the axis.
-                    Assert.Equal(5810, gear.slackTarget(5800, 10, 'R', true));
                 });
             }
         }
@@ -58,5 +57,48 @@ namespace BELRINIX.Tests
             });
         }
 
+        [Fact]
+        public void PathMoveTakesUpTheSlackOnlyWhereItReversesAnAxis()
+        {
+            Support.Start();
+            using (Devices devices = new Devices())
+            {
+                Support.Ui(() =>
+                {
+                    BELRINIXStatic.BelrinixSerial.setup(devices.Head, 9600);
+                    Assert.True(Support.Pump(() => ComLink.BELRINIXRecieve.Contains("TP,0")));
+                    BELRINIXStatic.moveBELRINIX(6200, 1600, false);
+                    Assert.True(Support.Pump(() => BELRINIXStatic.CurrentTilt == 1600 && !BELRINIXStatic.IsMoving));
+                    // Chosen in the Path box: reached leftwards and down, both axes reverse.
+                    BELRINIXStatic.PathList.Add(new Path("1", 5700, 1400, TimeSpan.FromSeconds(5), 10, 5, 'L', 'D', new Reflector()));
+                    Assert.Contains("PP-310 TP-105 ", ComLink.BELRINIXSend);
+                    Assert.True(Support.Pump(() => BELRINIXStatic.CurrentTilt == 1395 && !BELRINIXStatic.IsMoving));
+                    BELRINIXStatic.PathList.Add(new Path("2", 5600, 1300, TimeSpan.FromSeconds(5), 10, 5, 'L', 'D', new Reflector()));
+                    Assert.Contains("PP-400 TP-200 ", ComLink.BELRINIXSend);
+                });
+            }
+        }
+
+        [Fact]
+        public void NewRangeKeepsTheHeadWhereItIsAndWidensTheWedgeAtOnce()
+        {
+            Interface window = Support.Start();
+            using (Devices devices = new Devices())
+            {
+                Support.Ui(() =>
+                {
+                    BELRINIXStatic.BelrinixSerial.setup(devices.Head, 9600);
+                    Assert.True(Support.Pump(() => ComLink.BELRINIXRecieve.Contains("TP,0")));
+                    ShapeContainer layout = Support.Field<ShapeContainer>(window, "circleLayout");
+                    Func<int> wedge = () => layout.Shapes.OfType<LineShape>().Where(line => line.BorderColor == Color.Red).Max(line => line.X2);
+                    int width = wedge();
+                    BELRINIXStatic.BelrinixSerial.sendMessage("PN-2000 PX2500 TN-1000 TX800");
+                    Assert.True(Support.Pump(() => ComLink.BELRINIXRecieve.Contains("TX,800") && wedge() > width));
+                    Assert.Equal((4500.0, 1800.0), (BELRINIXStatic.CurrentPan, BELRINIXStatic.CurrentTilt));
+                    Support.Call(Support.Field<Coordinates>(window, "controlSystem"), "upBtn_Click", null, EventArgs.Empty);
+                    Assert.Equal("PP0 TP1 ", ComLink.BELRINIXSend.Last());
+                });
+            }
+        }
     }
 }

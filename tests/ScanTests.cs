@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -72,7 +73,9 @@ namespace BELRINIX.Tests
                 Assert.Equal(new[] { "0100", "0012" }, codes.Rows.Cast<DataRow>().Select(row => (string)row[0]));
                 Support.Call(window, "statusBtn_Click", null, EventArgs.Empty);
                 DataGridView grid = Support.Field<DataGridView>(Support.Field(status, "statusWindowParent"), "statusGrid");
-                grid.CurrentCell = grid.Rows[1].Cells[0];
+                // Sorted by Status, the clicked row shows its own bits.
+                grid.Sort(grid.Columns[0], ListSortDirection.Ascending);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
                 ListBox bits = Support.Field<ListBox>(Support.Field(status, "statusWindowParent"), "bitsLBox");
                 Assert.Equal(new[] { "Bit 1", "Bit 4" }, bits.Items.Cast<string>());
             });

@@ -32,6 +32,7 @@ namespace BELRINIX.Connection
         public override bool setup(string comName, int baudRate)
         {
             bool a = base.setup(comName, baudRate);
+            BELRINIXStatic.clearMoves();
             // The query string is sent right after the port opens so the head reports its limits,
             // speeds and positions. That fills BELRINIXStatic before any movement.
             sendMessage("EE FT V PN PX TN TX PR TR PH TH PM TM WT WP PA TA PB TB PU PL TU TL PS TS PP TP");
@@ -92,6 +93,11 @@ namespace BELRINIX.Connection
                     break;
                 case "TP":
                     GearInfo.gearSlackTracking(BELRINIXStatic.TiltDirection, (int)BELRINIXStatic.CurrentTilt);
+                    break;
+                case "PN":
+                case "PX":
+                    // A new pan range gives the diagram's wedge a new width.
+                    Owner.createImage();
                     break;
             }
             // The check box is set on every line, so it marks any traffic from the head and not

@@ -136,9 +136,9 @@ namespace BELRINIX.Connection
 
         public override void startMeasurement()
         {
-            base.startMeasurement();
-
             refDel = new refDelegate(changeRef);
+
+            base.startMeasurement();
         }
                        
         //Close the log file for gvl files

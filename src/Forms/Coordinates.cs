@@ -169,13 +169,13 @@ namespace BELRINIX.Forms
         #region Manual aim
 
         /// <summary>
-        /// Moves the head by the given steps from where it is. A hand move ends any auto aim
-        /// search.
+        /// Moves the head by the given steps from the last position sent, so quick presses add
+        /// up. A hand move ends any auto aim search.
         /// </summary>
         private void moveBy(int pan, int tilt)
         {
             state = aimState.Idle;
-            BELRINIXStatic.moveBELRINIX(BELRINIXStatic.CurrentPan + pan, BELRINIXStatic.CurrentTilt + tilt, false);
+            BELRINIXStatic.moveBELRINIX(BELRINIXStatic.AimPan + pan, BELRINIXStatic.AimTilt + tilt, false);
         }
 
         private void upBtn_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using BELRINIX.Connection;
 using BELRINIX.Properties;
@@ -22,6 +23,9 @@ namespace BELRINIX.Misc {
         private static volatile bool isMoving;
         private static double currentPan = BELRINIXSettings.Default.PanWidth;
         private static double currentTilt = BELRINIXSettings.Default.TiltHeight;
+        private static double sentPan;
+        private static double sentTilt;
+        private static int movesUnderWay;
         private static char panDirection = 'R';
         private static char tiltDirection = 'D';
         private static double panMin = -BELRINIXSettings.Default.PanWidth / 2;
@@ -95,6 +99,18 @@ namespace BELRINIX.Misc {
         }
 
         /// <summary>
+        /// Where a hand move counts from: the last position sent while a move has not been
+        /// answered by the head's "A", else the head's own position.
+        /// </summary>
+        public static double AimPan {
+            get { return movesUnderWay > 0 ? sentPan : currentPan; }
+        }
+
+        public static double AimTilt {
+            get { return movesUnderWay > 0 ? sentTilt : currentTilt; }
+        }
+
+        /// <summary>
         /// The way the pan axis last moved, 'R' or 'L'.
         /// </summary>
         public static char PanDirection {
@@ -145,6 +161,8 @@ namespace BELRINIX.Misc {
             ptuPicBox.SizeMode = PictureBoxSizeMode.StretchImage;
             ptuPicBox.BackColor = Color.Transparent;
             ptuPicBox.Size = Resources.BELRINIX.Size;
+            // Keeps its place relative to the panel's centre when the panel is resized.
+            ptuPicBox.Anchor = AnchorStyles.None;
             updateLocation(center);
         }
 
@@ -205,6 +223,9 @@ namespace BELRINIX.Misc {
             }
             else if (code == "A") {
                 IsMoving = false;
+                if (movesUnderWay > 0) {
+                    Interlocked.Decrement(ref movesUnderWay);
+                }
             }
             else if (a.Length > 1 && double.TryParse(a[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value)) {
                 BELRINIXSettings settings = BELRINIXSettings.Default;
@@ -215,6 +236,8 @@ namespace BELRINIX.Misc {
                             panMin = value;
                         else
                             panMax = value;
+                        // The head has not moved: its position in steps shifts with the width.
+                        currentPan += panMax - panMin - settings.PanWidth;
                         settings.PanWidth = panMax - panMin;
                         if (pathList.Count > 0)
                             pathList[0].PanSteps = settings.PanWidth;
@@ -225,6 +248,7 @@ namespace BELRINIX.Misc {
                             tiltMin = value;
                         else
                             tiltMax = value;
+                        currentTilt += tiltMax - tiltMin - settings.TiltHeight;
                         settings.TiltHeight = tiltMax - tiltMin;
                         if (pathList.Count > 0)
                             pathList[0].TiltSteps = settings.TiltHeight;
@@ -259,6 +283,13 @@ namespace BELRINIX.Misc {
             }
         }
 
+        /// <summary>
+        /// Forgets the moves not yet answered by the head's "A", for a port just opened.
+        /// </summary>
+        public static void clearMoves() {
+            movesUnderWay = 0;
+        }
+
         private static void rescalePaths(string evnt) {
             for (int i = 1; i < pathList.Count; i++) {
                 pathList[i].changedPRorTR(evnt);
@@ -279,6 +310,9 @@ namespace BELRINIX.Misc {
             }
             belrinixSerial.sendMessage(String.Format(CultureInfo.InvariantCulture, "PP{0} TP{1}",
                 Math.Round(pan - BELRINIXSettings.Default.PanWidth), Math.Round(tilt - BELRINIXSettings.Default.TiltHeight)));
+            sentPan = pan;
+            sentTilt = tilt;
+            Interlocked.Increment(ref movesUnderWay);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ namespace BELRINIX.Misc {
         private Label movingLabel;
         private Timer spinTimer;
         private int dots;
+        private Form focusedForm;
 
         public Spinner() {
             InitializeComponent();
@@ -20,6 +21,28 @@ namespace BELRINIX.Misc {
         /// </summary>
         protected override bool ShowWithoutActivation {
             get { return true; }
+        }
+
+        /// <summary>
+        /// Mono gives a shown window the focus all the same: the control that had it, such as
+        /// the Aim window's, gets it back.
+        /// </summary>
+        protected override void SetVisibleCore(bool value) {
+            if (value) {
+                foreach (Form form in Application.OpenForms) {
+                    if (form != this && form.ContainsFocus) {
+                        focusedForm = form;
+                    }
+                }
+            }
+            base.SetVisibleCore(value);
+        }
+
+        protected override void OnGotFocus(System.EventArgs e) {
+            base.OnGotFocus(e);
+            if (focusedForm != null && focusedForm.Visible) {
+                BeginInvoke((MethodInvoker)delegate { (focusedForm.ActiveControl ?? focusedForm).Focus(); });
+            }
         }
 
         #region Windows Form Designer generated code

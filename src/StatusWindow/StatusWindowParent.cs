@@ -35,16 +35,11 @@ namespace BELRINIX.StatusWindow {
 
         private void statusGrid_SelectionChanged(object sender, EventArgs e) {
             bitsLBox.Items.Clear();
-            if (statusGrid.CurrentRow == null || statusGrid.CurrentRow.Index >= errorInfo.Rows.Count) {
+            if (statusGrid.CurrentRow == null) {
                 return;
             }
-            try {
-                foreach (string bit in coder.statusDecode(errorInfo.Rows[statusGrid.CurrentRow.Index][0].ToString().Trim())) {
-                    bitsLBox.Items.Add("Bit " + bit);
-                }
-            }
-            catch (Exception) {
-                bitsLBox.Items.Add("Unreadable status code");
+            foreach (string bit in coder.statusDecode(statusGrid.CurrentRow.Cells[0].Value.ToString().Trim())) {
+                bitsLBox.Items.Add("Bit " + bit);
             }
         }
 
