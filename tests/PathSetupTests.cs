@@ -55,6 +55,5 @@ namespace BELRINIX.Tests
                 Assert.Equal(("2", 5700.0, 'L', "Large", 120.0), (second.PathName, Math.Round(second.PanSteps), second.Horizon, second.getReflector().Type, second.getReflector().Distance));
             });
         }
-
     }
 }

@@ -33,6 +33,5 @@ namespace BELRINIX.Tests
             Support.Start();
             Assert.Equal(asked, Support.Messages.Count(m => m.StartsWith("Please select a folder")));
         }
-
     }
 }
