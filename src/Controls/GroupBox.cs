@@ -46,7 +46,7 @@ namespace BELRINIX.Controls {
 
         public AllignmentType TextAlligment {
             get { return textAlligment; }
-            set { textAlligment = value; Invalidate(); }
+            set { textAlligment = value; }
         }
 
         protected override void OnPaint(PaintEventArgs e) {
