@@ -69,12 +69,13 @@ namespace BELRINIX.Tests
                     Assert.True(Support.Pump(() => ComLink.BELRINIXRecieve.Contains("TP,0")));
                     BELRINIXStatic.moveBELRINIX(6200, 1600, false);
                     Assert.True(Support.Pump(() => BELRINIXStatic.CurrentTilt == 1600 && !BELRINIXStatic.IsMoving));
-                    // Chosen in the Path box: reached leftwards and down, both axes reverse.
+                    // Chosen in the Path box: the home move sent just before already turns both axes.
                     BELRINIXStatic.PathList.Add(new Path("1", 5700, 1400, TimeSpan.FromSeconds(5), 10, 5, 'L', 'D', new Reflector()));
-                    Assert.Contains("PP-310 TP-105 ", ComLink.BELRINIXSend);
-                    Assert.True(Support.Pump(() => BELRINIXStatic.CurrentTilt == 1395 && !BELRINIXStatic.IsMoving));
-                    BELRINIXStatic.PathList.Add(new Path("2", 5600, 1300, TimeSpan.FromSeconds(5), 10, 5, 'L', 'D', new Reflector()));
-                    Assert.Contains("PP-400 TP-200 ", ComLink.BELRINIXSend);
+                    Assert.Equal(new[] { "PP0 TP0 ", "PP-300 TP-100 " }, ComLink.BELRINIXSend.Skip(ComLink.BELRINIXSend.Count - 2));
+                    Assert.True(Support.Pump(() => BELRINIXStatic.CurrentTilt == 1400 && !BELRINIXStatic.IsMoving));
+                    // Reached rightwards, pan reverses; tilt goes on down.
+                    BELRINIXStatic.PathList.Add(new Path("2", 5800, 1300, TimeSpan.FromSeconds(5), 10, 5, 'R', 'D', new Reflector()));
+                    Assert.Equal("PP-190 TP-200 ", ComLink.BELRINIXSend.Last());
                 });
             }
         }

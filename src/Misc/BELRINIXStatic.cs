@@ -310,6 +310,10 @@ namespace BELRINIX.Misc {
             }
             belrinixSerial.sendMessage(String.Format(CultureInfo.InvariantCulture, "PP{0} TP{1}",
                 Math.Round(pan - BELRINIXSettings.Default.PanWidth), Math.Round(tilt - BELRINIXSettings.Default.TiltHeight)));
+            if (pan != AimPan)
+                belrinixSerial.GearInfo.gearSlackTracking(pan > AimPan ? 'R' : 'L', (int)pan);
+            if (tilt != AimTilt)
+                belrinixSerial.GearInfo.gearSlackTracking(tilt > AimTilt ? 'U' : 'D', (int)tilt);
             sentPan = pan;
             sentTilt = tilt;
             Interlocked.Increment(ref movesUnderWay);

@@ -1,22 +1,19 @@
 namespace BELRINIX.Misc {
     /// <summary>
-    /// Keeps, per axis, the last direction of travel and position reported by the head. Pan
+    /// Keeps, per axis, the last direction of travel, reported by the head or sent to it. Pan
     /// directions are 'R' and 'L', tilt directions 'U' and 'D', so the direction names the axis.
+    /// A move counts from BELRINIXStatic.AimPan and AimTilt, so the position is not kept.
     /// </summary>
     public class GearSlackInfo {
         private char panDirection = 'R';
-        private int panPosition;
         private char tiltDirection = 'D';
-        private int tiltPosition;
 
         public void gearSlackTracking(char direction, int position) {
             if (direction == 'R' || direction == 'L') {
                 panDirection = direction;
-                panPosition = position;
             }
             else {
                 tiltDirection = direction;
-                tiltPosition = position;
             }
         }
 
@@ -26,7 +23,7 @@ namespace BELRINIX.Misc {
         /// in the direction of travel.
         /// </summary>
         public double slackTarget(double target, double slack, char side, bool pan) {
-            double from = pan ? panPosition : tiltPosition;
+            double from = pan ? BELRINIXStatic.AimPan : BELRINIXStatic.AimTilt;
             char last = pan ? panDirection : tiltDirection;
             if (target == from) {
                 return target;
