@@ -850,7 +850,7 @@ namespace BELRINIX
                 }
                 else
                 {
-                    while (!BELRINIXStatic.CurrentPath.CanTarget)
+                    while (!BELRINIXStatic.PathList[next].CanTarget)
                     {
                         next++;
                         if (next >= BELRINIXStatic.PathList.Count)
@@ -919,7 +919,9 @@ namespace BELRINIX
                 // scale by the ring step against it. Example: a 30x40 image gives 50, and a step
                 // of 86 gives 172 percent, dots of 17 px and borders of 3 px. The percent comes
                 // from whole-number division.
-                int ogR = (int)Math.Sqrt((Resources.BELRINIX.Width * Resources.BELRINIX.Width) + (Resources.BELRINIX.Height * Resources.BELRINIX.Height));
+                System.Drawing.Bitmap picture = Resources.BELRINIX;
+                int ogR = (int)Math.Sqrt((picture.Width * picture.Width) + (picture.Height * picture.Height));
+                picture.Dispose();
                 if (radiusY < ogR || radiusY > ogR)
                 {
                     float percent = (radiusY * 100) / ogR;
@@ -1150,15 +1152,16 @@ namespace BELRINIX
                 _HttpWebRequest.Referer = "http://www.google.com/";
                 _HttpWebRequest.Timeout = 20000;
 
-                System.Net.WebResponse _WebResponse = _HttpWebRequest.GetResponse();
+                using (System.Net.WebResponse _WebResponse = _HttpWebRequest.GetResponse())
+                {
+                    System.IO.Stream _WebStream = _WebResponse.GetResponseStream();
 
-                System.IO.Stream _WebStream = _WebResponse.GetResponseStream();
+                    _tmpImage = System.Drawing.Image.FromStream(_WebStream);
 
-                _tmpImage = System.Drawing.Image.FromStream(_WebStream);
+                    _WebResponse.Close();
 
-                _WebResponse.Close();
-
-                _WebResponse.Close();
+                    _WebResponse.Close();
+                }
             }
             catch (Exception _Exception)
             {
@@ -1299,7 +1302,7 @@ namespace BELRINIX
                 }
             }
             controlSystem.enableLaser(BELRINIXStatic.GasFinderSerial.FeedBack);
-            controlSystem.progVal(int.Parse(messages[4]), double.Parse(messages[2], CultureInfo.InvariantCulture));
+            controlSystem.progVal(Convert.ToInt32(test), double.Parse(messages[2], CultureInfo.InvariantCulture));
 
 
         }
@@ -1425,7 +1428,7 @@ namespace BELRINIX
                 {
                     countdown -= 1;
                     DateTime when = new DateTime().AddSeconds(countdown);
-                    TimerTextBox.Text = when.Second.ToString();
+                    TimerTextBox.Text = when.ToString("HH:mm:ss");
                 }
                 else
                 {

@@ -103,6 +103,12 @@ namespace BELRINIX.Tests
                         rows("select count(*) from gfdac where id_setup = @setup and dac_1 is not null") > 0, 15000)));
                     Assert.True(rows("select count(*) from gfdta where id_setup = @setup and Channel_path = 1 and Distance > 0") > 0);
                     Assert.True(rows("select count(*) from gfdbg where id_setup = @setup") > 0);
+                    // A command's acknowledgement, which has no table, still counts as feedback.
+                    Support.Ui(() =>
+                    {
+                        BELRINIXStatic.GasFinderSerial.sendMessage("gflaser=on");
+                        Assert.True(Support.Pump(() => BELRINIXStatic.GasFinderSerial.FeedBack && ComLink.GasFinderRecieve.Any(line => line.StartsWith("$GFCOK"))));
+                    });
                 }
             }
             Support.Ui(() => BELRINIXStatic.SqlCon.Close());

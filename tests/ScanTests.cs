@@ -61,7 +61,8 @@ namespace BELRINIX.Tests
                 Controls.ProgressBar light = Support.Field<Controls.ProgressBar>(window, "lightBar");
                 Controls.ProgressBar r2 = Support.Field<Controls.ProgressBar>(window, "r2bar");
 
-                window.updateUI("$GFDTA,12.5,97,50,5000,2026/12/13 10:00:00,SN0001,0012*00");
+                // A light reading with a fraction is taken as well.
+                window.updateUI("$GFDTA,12.5,97,50,5000.5,2026/12/13 10:00:00,SN0001,0012*00");
                 Assert.Equal("PPMM : 12.5", ppm.CustomText);
                 Assert.Equal((Color.Lime, Color.Lime), (light.ForeColor, r2.ForeColor));
                 // Equal to the threshold counts as out of range.
@@ -104,6 +105,27 @@ namespace BELRINIX.Tests
                 Properties.Log.Default.Reload();
                 Assert.Equal(("PPMM", "GVL"), (Properties.MiscSet.Default.ScanType, Properties.Log.Default.logType));
             }
+        }
+
+        [Fact]
+        public void ExitingTheProgramClosesTheHiddenWindowsToo()
+        {
+            Interface window = Support.Start();
+            Support.Ui(() =>
+            {
+                Form[] windows = new[] { "settings", "pathSetup", "comlink", "stat", "chartForm", "BELRINIXControlForm" }
+                    .Select(name => Support.Field<Form>(window, name)).ToArray();
+                foreach (Form form in windows)
+                {
+                    form.Show();
+                    form.Close();
+                }
+                // The user's close only hides each window; the program's exit is not held up by them.
+                Assert.All(windows, form => Assert.False(form.Visible || form.IsDisposed));
+                CancelEventArgs exit = new CancelEventArgs();
+                Application.Exit(exit);
+                Assert.False(exit.Cancel);
+            });
         }
 
         static bool SpinWait(Func<bool> until)

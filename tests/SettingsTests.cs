@@ -36,9 +36,15 @@ namespace BELRINIX.Tests
                     Support.Field<RadioButton>(connection, "Both").Checked = true;
                     Assert.Equal("Both", Log.Default.logType);
 
+                    // A lost link ends both readers.
+                    devices.Kill();
+                    Assert.True(Support.Pump(() => !BELRINIXStatic.GasFinderSerial.LiveThread.IsAlive && !BELRINIXStatic.BelrinixSerial.LiveThread.IsAlive));
+
                     Support.Field<TextBox>(connection, "gfPortTBox").Text = "/tmp/no-such-port";
                     Support.Call(connection, "gfConnectBtn_Click", null, EventArgs.Empty);
                     Assert.Contains("The /tmp/no-such-port port could not be opened. Please check if it is available and not being used by another program", Support.Messages);
+                    // No reader is left running on the port that did not open.
+                    Assert.True(Support.Pump(() => !BELRINIXStatic.GasFinderSerial.LiveThread.IsAlive));
                 });
             }
         }
@@ -63,7 +69,7 @@ namespace BELRINIX.Tests
         }
 
         [Fact]
-        public void ChosenButtonsAndTickedBoxesLookDifferent()
+        public void ChosenButtonsAndTickedBoxesLookDifferentAndRepaintInPlace()
         {
             Interface window = Support.Start();
             Support.Ui(() =>
@@ -79,6 +85,8 @@ namespace BELRINIX.Tests
                 };
                 Func<Bitmap, Bitmap, bool> same = (a, b) => Enumerable.Range(0, 100 * 35).All(i => a.GetPixel(i % 100, i / 100) == b.GetPixel(i % 100, i / 100));
                 Bitmap chosen = draw(e => Support.Call(ppm, "OnPaint", e));
+                // Repainting only the right half draws the button where a whole repaint does.
+                Assert.True(same(chosen, draw(e => Support.Call(ppm, "OnPaint", new PaintEventArgs(e.Graphics, new Rectangle(50, 0, 50, 35))))));
                 Support.Field<RadioButton>(graph, "PPMM").Checked = true;
                 Assert.False(same(chosen, draw(e => Support.Call(ppm, "OnPaint", e))));
                 Bitmap ticked = draw(e => boxPaint.Invoke(window, new object[] { new CheckBox { Checked = true }, e }));

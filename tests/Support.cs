@@ -41,9 +41,9 @@ namespace BELRINIX.Tests
         /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
         public static void Ui(Action action)
         {
-            // Closing the main window ends its thread's message loop: a host that no longer
-            // answers is replaced by a new UI thread.
-            if (host == null || !host.BeginInvoke((MethodInvoker)(() => { })).AsyncWaitHandle.WaitOne(3000))
+            // Closing the main window ends its thread's message loop, and the program's exit closes
+            // the host as well: a host that is gone or no longer answers is replaced by a new UI thread.
+            if (host == null || host.IsDisposed || !host.BeginInvoke((MethodInvoker)(() => { })).AsyncWaitHandle.WaitOne(3000))
             {
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
@@ -238,6 +238,13 @@ namespace BELRINIX.Tests
                 for (string line; (line = process.StandardOutput.ReadLine()) != null;)
                     lock (output) output.Add(line);
             }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Ends the stand-ins as a pulled cable would, leaving the ports open.</summary>
+        public void Kill()
+        {
+            process.Kill();
+            process.WaitForExit();
         }
 
         public void Dispose()

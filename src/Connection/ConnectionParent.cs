@@ -89,9 +89,9 @@ namespace BELRINIX.Connection
             this.livePort.ReadTimeout = 500;
             this.livePort.WriteTimeout = 500;
             allIsWell = this.connect();
-            // The measurement thread is started even when the port failed to open; the false
-            // return is the only sign of that.
-            startMeasurement();
+            // The measurement thread is started only when the port opened.
+            if (allIsWell)
+                startMeasurement();
             return allIsWell;
         }
 

@@ -33,6 +33,7 @@ namespace BELRINIX.Connection
         {
             bool a = base.setup(comName, baudRate);
             BELRINIXStatic.clearMoves();
+            LivePort.NewLine = "\r\n";
             // The query string is sent right after the port opens so the head reports its limits,
             // speeds and positions. That fills BELRINIXStatic before any movement.
             sendMessage("EE FT V PN PX TN TX PR TR PH TH PM TM WT WP PA TA PB TB PU PL TU TL PS TS PP TP");
@@ -41,14 +42,20 @@ namespace BELRINIX.Connection
 
         public override void AddData()
         {
-            // Replies are read one at a time up to CR LF. The loop never ends, and any read or
-            // parse failure is swallowed so reading continues.
+            // Replies are read one at a time up to CR LF while the port is open. A parse failure is
+            // swallowed so reading continues; a failed read closes the port, which ends the loop.
             LivePort.NewLine = "\r\n";
-            while (true)
+            while (LivePort.IsOpen)
             {
                 try
                 {
                     message = LivePort.ReadLine();
+                    if (message.Length == 0)
+                    {
+                        // A lost link reads as empty lines under Mono; the port then cannot say
+                        // what waits, and the IOException closes it below.
+                        int waiting = LivePort.BytesToRead;
+                    }
                     // Appending at Count is the same as Add. It keeps a full history of received
                     // lines for the comms view.
                     ComLink.BELRINIXRecieve.Insert(ComLink.BELRINIXRecieve.Count, message);
@@ -58,6 +65,10 @@ namespace BELRINIX.Connection
                     {
                         Owner.Invoke(fillUIDel);
                     }
+                }
+                catch (System.IO.IOException)
+                {
+                    LivePort.Close();
                 }
                 catch { }
             }
@@ -109,9 +120,8 @@ namespace BELRINIX.Connection
         {
             if (LivePort != null && message.Equals("") == false && LivePort.IsOpen == true)
             {
-                message.Trim();
-                // A trailing space is added to each command. The Trim result is discarded, so
-                // surrounding whitespace stays.
+                message = message.Trim();
+                // A trailing space is added to each command once surrounding whitespace is trimmed.
                 message = message + " ";
                 LivePort.WriteLine(message);
                 ComLink.BELRINIXSend.Insert(ComLink.BELRINIXSend.Count, message);

@@ -90,9 +90,8 @@ namespace BELRINIX.Connection
             }
 
             // The file name comes from newFileTime, which is set when the object is built. A later
-            // startScan reuses the same name unless rotation has moved it on. "hh" is a 12-hour
-            // clock, so morning and evening times can produce the same name.
-            logName = Log.Default.currentProjectFolder + "GasFinder " + newFileTime.ToString("MMddyyyy hhmmss") + ".gvl";
+            // startScan reuses the same name unless rotation has moved it on.
+            logName = Log.Default.currentProjectFolder + "GasFinder " + newFileTime.ToString("MMddyyyy HHmmss") + ".gvl";
         }
 
         public void getSetupID()
@@ -159,7 +158,7 @@ namespace BELRINIX.Connection
             // below.
             LivePort.NewLine = "$";
 
-            while (true)
+            while (LivePort.IsOpen)
              {
                 try
                 {
@@ -262,7 +261,16 @@ namespace BELRINIX.Connection
                 }
                 catch(System.Exception)
                 {
-
+                    // A lost link fails here too (under Mono it reads as empty lines); the port
+                    // then cannot say what waits and is closed, which ends the loop.
+                    try
+                    {
+                        int waiting = LivePort.BytesToRead;
+                    }
+                    catch (System.Exception)
+                    {
+                        LivePort.Close();
+                    }
                 }
             }
         }
@@ -320,12 +328,11 @@ namespace BELRINIX.Connection
                     TimeSpan currentSpan = current.Subtract(newFileTime);
                     if (currentSpan.CompareTo(Log.Default.FileTime) > 0)
                     {
-                        // The new name uses the old newFileTime, so the new file only gets a fresh
-                        // stamp on the next rotation. FileTime is compared as a TimeSpan, and
-                        // FileSize is in kilobytes.
-                        logName = Log.Default.currentProjectFolder + "GasFinder " + newFileTime.ToString("MMddyyyy hhmmss") + ".gvl";
-                        fileWriter.Close();
+                        // The new file is named after the time it starts. FileTime is compared as a
+                        // TimeSpan, and FileSize is in kilobytes.
                         newFileTime = DateTime.Now;
+                        logName = Log.Default.currentProjectFolder + "GasFinder " + newFileTime.ToString("MMddyyyy HHmmss") + ".gvl";
+                        fileWriter.Close();
                         fileWriter = new StreamWriter(logName, true);
                     }
                     break;
@@ -333,9 +340,9 @@ namespace BELRINIX.Connection
                 case 'S':
                     if (logInfo.Length / 1024.0d > Log.Default.FileSize)
                     {
-                        logName = Log.Default.currentProjectFolder + "GasFinder " + newFileTime.ToString("MMddyyyy hhmmss") + ".gvl";
-                        fileWriter.Close();
                         newFileTime = DateTime.Now;
+                        logName = Log.Default.currentProjectFolder + "GasFinder " + newFileTime.ToString("MMddyyyy HHmmss") + ".gvl";
+                        fileWriter.Close();
                         fileWriter = new StreamWriter(logName, true);
                     }
                     break;
@@ -436,8 +443,9 @@ namespace BELRINIX.Connection
 
             command.CommandText = sql;
 
-            // A message with any other tag leaves sql empty before execution.
-            command.ExecuteNonQuery();
+            // A message with any other tag leaves sql empty and writes nothing.
+            if (sql.Length > 0)
+                command.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -450,7 +458,7 @@ namespace BELRINIX.Connection
             {
                 try
                 {
-                    message.Trim();
+                    message = message.Trim();
                     // WriteLine adds the port's NewLine, '$', after the explicit CR LF.
                     LivePort.WriteLine(message + "\r\n");
                 }

@@ -72,9 +72,9 @@ namespace BELRINIX.Controls {
         protected override void OnPaint(PaintEventArgs pevent)
         {
             // The gradient runs from BackColor2 at the top to BackColor at the bottom, across the
-            // clip rectangle.
-            System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(pevent.ClipRectangle, backColor2, this.BackColor, LinearGradientMode.Vertical);
-            Rectangle r = pevent.ClipRectangle;
+            // whole control.
+            System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, backColor2, this.BackColor, LinearGradientMode.Vertical);
+            Rectangle r = this.ClientRectangle;
             float radius = 5;
 
             pevent.Graphics.FillRectangle(new SolidBrush(Color.Transparent), r);
@@ -95,6 +95,8 @@ namespace BELRINIX.Controls {
 
             pevent.Graphics.FillPath(lgb, p);
             pevent.Graphics.DrawPath(new System.Drawing.Pen(System.Drawing.SystemColors.ControlDarkDark, 1), p);
+            lgb.Dispose();
+            p.Dispose();
 
             SizeF s = pevent.Graphics.MeasureString(this.Text, this.Font);
             // Centres the text on the whole control; a 100x30 button with 40x12 text draws at (30,

@@ -21,9 +21,9 @@ namespace BELRINIX.Controls {
 
         protected override void OnPaint(PaintEventArgs e) {
             Size Text = TextRenderer.MeasureText(this.Text, this.Font);
-            Rectangle TheText = e.ClipRectangle;
-            // The text starts 30 pixels right of the clip origin, leaving room for the icon drawn
-            // near the left edge.
+            Rectangle TheText = this.ClientRectangle;
+            // The text starts 30 pixels right of the control's left edge, leaving room for the icon
+            // drawn near it.
             TheText.X = TheText.X + 30;
             TheText.Width = Text.Width + 50;
             TheText.Height = Text.Height;

@@ -191,12 +191,12 @@ namespace BELRINIX.Forms
         }
 
         /// <summary>
-        /// Closing hides the window, so it can be shown again with its choices; only the owner
-        /// closing really closes it.
+        /// Closing by the user hides the window, so it can be shown again with its choices; the
+        /// owner or the program closing really closes it.
         /// </summary>
         private void Charts_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason != CloseReason.FormOwnerClosing)
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 this.Hide();
                 e.Cancel = true;

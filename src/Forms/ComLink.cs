@@ -355,17 +355,17 @@ namespace BELRINIX.Forms
 
         /// <summary>
         /// When the form is exited,the form will get hidden from sight 
-        /// until it is reopened again by the user. When the owner closes,
+        /// until it is reopened again by the user. When it closes for real,
         /// the timer is stopped.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void ComLink_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing by any means other than the owner closing only hides this instance and
-            // cancels the close, so it can be shown again without rebuilding it. The timer is
-            // stopped only when the owner closes.
-            if (e.CloseReason != CloseReason.FormOwnerClosing)
+            // A close by the user only hides this instance and cancels the close, so it can be
+            // shown again without rebuilding it. Any other close, such as the owner closing or the
+            // program exiting, goes through and stops the timer.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 this.Hide();
                 e.Cancel = true;

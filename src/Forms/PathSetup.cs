@@ -210,12 +210,12 @@ namespace BELRINIX.Forms
         }
 
         /// <summary>
-        /// Closing only hides the window, so it keeps its values and can be shown again; it
-        /// closes for real when the main window does.
+        /// Closing by the user only hides the window, so it keeps its values and can be shown
+        /// again; it closes for real when the main window or the program does.
         /// </summary>
         private void PathSetup_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason != CloseReason.FormOwnerClosing)
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 Hide();
                 e.Cancel = true;

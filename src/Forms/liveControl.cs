@@ -61,9 +61,9 @@ namespace BELRINIX.Forms
         private void liveControl_FormClosing(object sender, FormClosingEventArgs e)
         {
             coord.turnOffLaser();
-            // Closes for real only when the owner form closes; any other close is cancelled and
-            // the window hidden, so this instance and its coordinates can be shown again.
-            if (e.CloseReason != CloseReason.FormOwnerClosing)
+            // A close by the user is cancelled and the window hidden, so this instance and its
+            // coordinates can be shown again; any other close, such as the owner's, goes through.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 this.coordinates.deleteOld();
                 base.Hide();

@@ -170,8 +170,8 @@ namespace BELRINIX.Misc {
         /// Sizes the picture to the given percent of the image's own size.
         /// </summary>
         public static void exScale(float percent) {
-            ptuPicBox.Size = new Size((int)(Resources.BELRINIX.Width * percent / 100),
-                (int)(Resources.BELRINIX.Height * percent / 100));
+            ptuPicBox.Size = new Size((int)(ptuPicBox.Image.Width * percent / 100),
+                (int)(ptuPicBox.Image.Height * percent / 100));
         }
 
         public static void updateLocation(Point center) {

@@ -29,9 +29,9 @@ namespace BELRINIX.Settings {
                 // project and shows a message box.
                 projLBox.DataSource = projects;
                 try {
-                    // First throws when no Default folder exists; the catch creates it and
-                    // rebinds, so the recursion stops once Default is present.
-                    projLBox.SelectedItem = projects.First(x => x.Name == "Default");
+                    // First throws when no Default folder exists, in any letter case; the catch
+                    // creates it and rebinds, so the recursion stops once Default is present.
+                    projLBox.SelectedItem = projects.First(x => String.Equals(x.Name, "Default", StringComparison.OrdinalIgnoreCase));
                 }
                 catch (Exception) {
                     Directory.CreateDirectory(Log.Default.LogLoc + "Projects/Default");

@@ -73,8 +73,8 @@ namespace BELRINIX.Settings {
         }
 
         private void SettingMain_FormClosing(object sender, FormClosingEventArgs e) {
-            // Closing only hides the window, so the Settings button can show it again.
-            if (e.CloseReason != CloseReason.FormOwnerClosing) {
+            // Closing by the user only hides the window, so the Settings button can show it again.
+            if (e.CloseReason == CloseReason.UserClosing) {
                 Hide();
                 e.Cancel = true;
             }

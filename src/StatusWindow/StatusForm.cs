@@ -18,9 +18,9 @@ namespace BELRINIX.StatusWindow {
         }
 
         private void StatusForm_FormClosing(object sender, FormClosingEventArgs e) {
-            // Any close except the owner's is cancelled and the form only hidden, so this instance
-            // stays alive to be shown again.
-            if (e.CloseReason != CloseReason.FormOwnerClosing) {
+            // A close by the user is cancelled and the form only hidden, so this instance stays
+            // alive to be shown again.
+            if (e.CloseReason == CloseReason.UserClosing) {
                 Hide();
                 e.Cancel = true;
             }
