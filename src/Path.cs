@@ -38,14 +38,14 @@ namespace BELRINIX
         private TimeSpan dwellTime;
 
         /// <summary>
-        /// Radius X of path target
+        /// Centre X of path target
         /// </summary>
-        private int radiusX;
+        private int centerX;
 
         /// <summary>
-        /// Radius Y of path target
+        /// Centre Y of path target
         /// </summary>
-        private int radiusY;
+        private int centerY;
 
         /// <summary>
         /// Add slack to pan
@@ -125,23 +125,23 @@ namespace BELRINIX
         /// <summary>
         /// setupTarget reads the reflector, so pathRef must be assigned before it is called.
         /// </summary>
-        public Path(String name, double panAngle, double tiltAngle, TimeSpan dwellTime, char hor, char vert, Reflector refPath)
+        public Path(String name, double panSteps, double tiltSteps, TimeSpan dwellTime, char hor, char vert, Reflector refPath)
         {
             PathName = name;
             this.pathRef = refPath;
-            this.panSteps = panAngle;
-            this.tiltSteps = tiltAngle;
+            this.panSteps = panSteps;
+            this.tiltSteps = tiltSteps;
             this.dwellTime = dwellTime;
             this.horizon = hor;
             this.vertical = vert;
             setupTarget();
         }
 
-        public Path(String name, double panAngle, double tiltAngle, TimeSpan dwellTime, double panSlack, double tiltSlack, char hor, char vert, Reflector refPath)
+        public Path(String name, double panSteps, double tiltSteps, TimeSpan dwellTime, double panSlack, double tiltSlack, char hor, char vert, Reflector refPath)
         {
             PathName = name;
-            this.panSteps = panAngle;
-            this.tiltSteps = tiltAngle;
+            this.panSteps = panSteps;
+            this.tiltSteps = tiltSteps;
             this.pathRef = refPath;
             this.dwellTime = dwellTime;
             this.panSlack = panSlack;
@@ -151,11 +151,11 @@ namespace BELRINIX
             setupTarget();
         }
 
-        public Path(String name, double panAngle, double tiltAngle, Reflector refPath, TimeSpan dwellTime, char hor, char vert)
+        public Path(String name, double panSteps, double tiltSteps, Reflector refPath, TimeSpan dwellTime, char hor, char vert)
         {
             PathName = name;
-            this.panSteps = panAngle;
-            this.tiltSteps = tiltAngle;
+            this.panSteps = panSteps;
+            this.tiltSteps = tiltSteps;
             this.dwellTime = dwellTime;
             this.pathRef = refPath;
             this.horizon = hor;
@@ -440,18 +440,18 @@ namespace BELRINIX
         /// </summary>
         public void DegreesToXY(Point origin, double MaxDist, int width)
         {
-            // Worked example: a pan of 90 degrees with an OffSet of 0 gives Tan = 0. Cos is 1 and
-            // Sin is 0, so the marker sits dist pixels to the right of origin.
+            // Worked example: a pan of 90 degrees with an OffSet of 0 gives PanRad = 0. Cos is 1
+            // and Sin is 0, so the marker sits dist pixels to the right of origin.
             double PanDeg = BELRINIXStatic.stepToAngle(PanSteps - Properties.BELRINIXSettings.Default.PanWidth, 'P');
-            double Tan = (PanDeg - 90 + BELRINIXStatic.OffSet) * Math.PI / 180;
+            double PanRad = (PanDeg - 90 + BELRINIXStatic.OffSet) * Math.PI / 180;
             // Scales the reflector distance to pixels. Example: Distance 50, MaxDist 100 and width
             // 200 give dist = 100. A MaxDist of 0 gives an infinite or NaN result.
-            double dist = width * getReflector().Distance / (MaxDist - 0);
-            radiusX = (int)((float)Math.Cos(-Tan) * dist + origin.X);
-            radiusY = (int)((float)Math.Sin(Tan) * dist + origin.Y);
+            double dist = width * getReflector().Distance / MaxDist;
+            centerX = (int)((float)Math.Cos(-PanRad) * dist + origin.X);
+            centerY = (int)((float)Math.Sin(PanRad) * dist + origin.Y);
             // Location is the top-left corner, so half the size is subtracted to centre the circle
             // on the computed point. getCoords reverses this.
-            Location = new System.Drawing.Point(radiusX - (this.Width / 2), radiusY - (this.Height / 2));
+            Location = new System.Drawing.Point(centerX - (this.Width / 2), centerY - (this.Height / 2));
         }
 
         /// <summary>
