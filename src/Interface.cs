@@ -73,7 +73,7 @@ namespace BELRINIX
         #region Strings
             private string zoom = "18";
             private string lon = "";
-            private string lad = "";
+            private string lat = "";
         #endregion
 
         #region Lists
@@ -819,10 +819,10 @@ namespace BELRINIX
         /// <summary>
         /// Sets and retrieves the value of the latitude
         /// </summary>
-        public string Lad
+        public string Lat
         {
-            get { return lad; }
-            set { lad = value; }
+            get { return lat; }
+            set { lat = value; }
         }
 
         #endregion
@@ -1080,9 +1080,9 @@ namespace BELRINIX
                 if (mapInside)
                 {
                     map.Size = (BELRINIXStatic.getMaxDistance() * 2) + "x" + (BELRINIXStatic.getMaxDistance() * 2);
-                    ((OvalShape)(outerCircle)).BackgroundImage = DownloadImage(map.ToUri().AbsoluteUri);
+                    outerCircle.BackgroundImage = DownloadImage(map.ToUri().AbsoluteUri);
 
-                    ((OvalShape)outerCircle).BackgroundImageLayout = ImageLayout.Stretch;
+                    outerCircle.BackgroundImageLayout = ImageLayout.Stretch;
                 
                 }
                 else
@@ -1117,7 +1117,7 @@ namespace BELRINIX
                 {
                     // The rings are see-through unless the inside map was wanted and did not load.
                     // In that case they take the form colour.
-                    if (((OvalShape)outerCircle).BackgroundImage != null || !mapInside)
+                    if (outerCircle.BackgroundImage != null || !mapInside)
                     {
                         ((OvalShape)Shape).BackColor = Color.Transparent;
                     }
@@ -1157,8 +1157,6 @@ namespace BELRINIX
                     System.IO.Stream _WebStream = _WebResponse.GetResponseStream();
 
                     _tmpImage = System.Drawing.Image.FromStream(_WebStream);
-
-                    _WebResponse.Close();
 
                     _WebResponse.Close();
                 }
@@ -1240,29 +1238,29 @@ namespace BELRINIX
 
             // Parsing uses the invariant culture, so the decimal point is '.' whatever the Windows
             // locale.
-            double test = Double.Parse(messages[4],CultureInfo.InvariantCulture);
+            double light = Double.Parse(messages[4],CultureInfo.InvariantCulture);
             // Readings above the bar maximum are pinned to it, while the text still shows the raw
             // value.
-            if (test > lightBar.Maximum)
+            if (light > lightBar.Maximum)
             {
                 lightBar.Value = lightBar.Maximum;
             }
             else
             {
-                lightBar.Value = Convert.ToInt32(test);
+                lightBar.Value = Convert.ToInt32(light);
             }
-            lightBar.CustomText = "Light : " + test;
+            lightBar.CustomText = "Light : " + light;
 
-            double ppmtest = Double.Parse(messages[1],CultureInfo.InvariantCulture);
-            if (ppmtest > ppmBar.Maximum)
+            double ppm = Double.Parse(messages[1],CultureInfo.InvariantCulture);
+            if (ppm > ppmBar.Maximum)
             {
                 ppmBar.Value = ppmBar.Maximum;
             }
             else
             {
-                ppmBar.Value = Convert.ToInt32(ppmtest);
+                ppmBar.Value = Convert.ToInt32(ppm);
             }
-            ppmBar.CustomText = "PPMM : " + ppmtest;
+            ppmBar.CustomText = "PPMM : " + ppm;
             
             double r2 = double.Parse(messages[2],CultureInfo.InvariantCulture);
             if (r2 > r2bar.Maximum)
@@ -1302,7 +1300,7 @@ namespace BELRINIX
                 }
             }
             controlSystem.enableLaser(BELRINIXStatic.GasFinderSerial.FeedBack);
-            controlSystem.progVal(Convert.ToInt32(test), double.Parse(messages[2], CultureInfo.InvariantCulture));
+            controlSystem.progVal(Convert.ToInt32(light), double.Parse(messages[2], CultureInfo.InvariantCulture));
 
 
         }
