@@ -138,8 +138,7 @@ namespace BELRINIX.Connection
         {
             // Both delegates are assigned before Start, so they are set by the time the worker
             // thread runs.
-            ThreadStart ts = new ThreadStart(this.AddData);
-            liveThread = new Thread(ts);
+            liveThread = new Thread(new ThreadStart(this.AddData));
             this.addDataDel = new AddDataDelegate(this.AddData);
             this.fillUIDel = new fillUIDelegate(this.fillUI);
             liveThread.Start();

@@ -31,13 +31,13 @@ namespace BELRINIX.Connection
 
         public override bool setup(string comName, int baudRate)
         {
-            bool a = base.setup(comName, baudRate);
+            bool allIsWell = base.setup(comName, baudRate);
             BELRINIXStatic.clearMoves();
             LivePort.NewLine = "\r\n";
             // The query string is sent right after the port opens so the head reports its limits,
             // speeds and positions. That fills BELRINIXStatic before any movement.
             sendMessage("EE FT V PN PX TN TX PR TR PH TH PM TM WT WP PA TA PB TB PU PL TU TL PS TS PP TP");
-            return a;
+            return allIsWell;
         }
 
         public override void AddData()
@@ -82,9 +82,9 @@ namespace BELRINIX.Connection
         {
             // Fields are split on commas and on '*', so a trailing checksum becomes its own
             // element and only the first field is used to pick the action.
-            string[] a = message.Split(new char[] { ',','*' });
+            string[] fields = message.Split(new char[] { ',','*' });
 
-            switch (a[0].Trim())
+            switch (fields[0].Trim())
             {
                 // An "S" line shows the spinner and an "A" line hides it. Every other line leaves
                 // it as it is.

@@ -121,9 +121,9 @@ namespace BELRINIX.Connection
                 else
                 {
                     sql = "INSERT INTO setup (id_setup, setup_name, loc_long, loc_lat, belrinix_offset) VALUES (NULL, @setupName, NULL, NULL, NULL);";
-                    MySqlCommand noneTable = new MySqlCommand(sql, Misc.BELRINIXStatic.SqlCon);
-                    noneTable.Parameters.AddWithValue("@setupName", setName);
-                    noneTable.ExecuteNonQuery();
+                    MySqlCommand insert = new MySqlCommand(sql, Misc.BELRINIXStatic.SqlCon);
+                    insert.Parameters.AddWithValue("@setupName", setName);
+                    insert.ExecuteNonQuery();
 
                     // After the insert, the method calls itself to read back the new ID. If the
                     // insert does not give a row that the select can find, the recursion never
@@ -173,16 +173,16 @@ namespace BELRINIX.Connection
                         // and the Substring covers only two characters. A shorter line throws and
                         // is dropped by the catch.
                         currentMessage = "$" + currentMessage.Substring(0, currentMessage.IndexOf('*') + 3);
-                        string[] dump = currentMessage.Split(',');
+                        string[] fields = currentMessage.Split(',');
 
                         // A new serial key in field 6 switches to that analyser's reflector file.
                         // The first time a key is seen, its file is created from the default
                         // reflector file.
-                        if (dump[0].Contains("GFDTA") && dump[6] != null && !MiscSet.Default.GfType.Equals(dump[6]))
+                        if (fields[0].Contains("GFDTA") && fields[6] != null && !MiscSet.Default.GfType.Equals(fields[6]))
                         {
-                            MiscSet.Default.GfType = dump[6];
+                            MiscSet.Default.GfType = fields[6];
 
-                            string fileName = Properties.Reflector.Default.refLoc + dump[6].Trim() + " Reflector.txt";
+                            string fileName = Properties.Reflector.Default.refLoc + fields[6].Trim() + " Reflector.txt";
 
                             if (!fileName.Equals(Properties.Reflector.Default.currentRefFile)
                                 && !File.Exists(fileName))
@@ -194,16 +194,9 @@ namespace BELRINIX.Connection
 
 
 
-                            // Both branches call Invoke. Invoke runs changeRef on the interface
-                            // thread and blocks until it finishes.
-                            if (Owner.InvokeRequired)
-                            {
-                                Owner.Invoke(refDel);
-                            }
-                            else
-                            {
-                                Owner.Invoke(refDel);
-                            }
+                            // Invoke runs changeRef on the interface thread and blocks until it
+                            // finishes.
+                            Owner.Invoke(refDel);
                         }
 
 
@@ -231,21 +224,14 @@ namespace BELRINIX.Connection
                             }
 
                             //this updates the ui for the gasfinder
-                            if(dump[0].Contains("$GFDTA"))
+                            if(fields[0].Contains("$GFDTA"))
                             {
-                                if (Owner.InvokeRequired)
-                                {
-                                    Owner.Invoke(fillUIDel);
-                                }
-                                else
-                                {
-                                    Owner.Invoke(fillUIDel);
-                                }
+                                Owner.Invoke(fillUIDel);
                             }
                         }
 
                         //check for com feedback
-                        if (dump[0].Contains("$GFCOK"))
+                        if (fields[0].Contains("$GFCOK"))
                         {
                             FeedBack = true;
                         }
@@ -324,8 +310,7 @@ namespace BELRINIX.Connection
             switch(Log.Default.SizeTime)
             {
                 case 'T':
-                    DateTime current = DateTime.Now;
-                    TimeSpan currentSpan = current.Subtract(newFileTime);
+                    TimeSpan currentSpan = DateTime.Now.Subtract(newFileTime);
                     if (currentSpan.CompareTo(Log.Default.FileTime) > 0)
                     {
                         // The new file is named after the time it starts. FileTime is compared as a
@@ -348,36 +333,36 @@ namespace BELRINIX.Connection
                     break;
             }
 
-            string[] iteratorDump = currentMessage.Split(new char[]{',', '*'});
+            string[] fields = currentMessage.Split(new char[]{',', '*'});
             
             try
             {
-                switch (iteratorDump[0])
+                switch (fields[0])
                 {
                     case "$GFDTA":
                         // The distance field from the analyser, index 3, is replaced by the
                         // current reflector's distance. The path number is inserted after the tag.
                         fileWriter.WriteLine(
-                            iteratorDump[0] + "," + Channel_path + "," + iteratorDump[1] + "," + iteratorDump[2]
-                            + "," + BELRINIXStatic.CurrentPath.getReflector().Distance + "," + iteratorDump[4]
-                            + "," + iteratorDump[5]+ "," + iteratorDump[6]+ "," + iteratorDump[7]);
+                            fields[0] + "," + Channel_path + "," + fields[1] + "," + fields[2]
+                            + "," + BELRINIXStatic.CurrentPath.getReflector().Distance + "," + fields[4]
+                            + "," + fields[5]+ "," + fields[6]+ "," + fields[7]);
                         break;
 
                     case "$GFDBG":
                         // The last element is the checksum that followed '*'. It is re-attached
                         // after a local timestamp.
-                        fileWriter.WriteLine(iteratorDump[0] + "," + iteratorDump[1] + "," + iteratorDump[2]
-                            + "," + iteratorDump[3] + "," + iteratorDump[4] + "," + iteratorDump[5]
+                        fileWriter.WriteLine(fields[0] + "," + fields[1] + "," + fields[2]
+                            + "," + fields[3] + "," + fields[4] + "," + fields[5]
                             + "," + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss",
-                            new CultureInfo("en-US")) + "*" + iteratorDump[iteratorDump.Length-1]);
+                            new CultureInfo("en-US")) + "*" + fields[fields.Length-1]);
                         break;
 
                     case "$GFDAC":
-                        fileWriter.WriteLine(iteratorDump[0] + "," + iteratorDump[1] + "," + iteratorDump[2]
-                            + "," + iteratorDump[3] + "," + iteratorDump[4] + "," + iteratorDump[5]
-                            + "," + iteratorDump[6] + "," + iteratorDump[7] + "," + iteratorDump[8] + "," + 
+                        fileWriter.WriteLine(fields[0] + "," + fields[1] + "," + fields[2]
+                            + "," + fields[3] + "," + fields[4] + "," + fields[5]
+                            + "," + fields[6] + "," + fields[7] + "," + fields[8] + "," + 
                             DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss",
-                            new CultureInfo("en-US")) + "*" + iteratorDump[iteratorDump.Length-1]);
+                            new CultureInfo("en-US")) + "*" + fields[fields.Length-1]);
                         break;
                 }
             }
@@ -397,11 +382,11 @@ namespace BELRINIX.Connection
             string sql = "";
             // The same field layout as gvlLog. A missing field throws out of this method into
             // AddData's catch.
-            string[] iteratorDump = currentMessage.Split(new char[] { ',', '*' });
+            string[] fields = currentMessage.Split(new char[] { ',', '*' });
             MySqlCommand command = new MySqlCommand();
             command.Connection = BELRINIXStatic.SqlCon;
 
-            switch (iteratorDump[0])
+            switch (fields[0])
             {
                 case "$GFDTA":
                     sql = "INSERT INTO gfdta (Channel_path, Ppm, R2, Distance, Light_level, Date_time" +
@@ -410,11 +395,11 @@ namespace BELRINIX.Connection
                         DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", new CultureInfo("en-US")) + "'," +
                         "@statusCode,@serialKey," + (BELRINIXStatic.CurrentPath.PanSteps-BELRINIXSettings.Default.PanWidth) + "," + 
                         (BELRINIXStatic.CurrentPath.TiltSteps-BELRINIXSettings.Default.TiltHeight) +","+DbID+");";
-                    command.Parameters.AddWithValue("@ppm", iteratorDump[1]);
-                    command.Parameters.AddWithValue("@r2", iteratorDump[2]);
-                    command.Parameters.AddWithValue("@distance", iteratorDump[3]);
-                    command.Parameters.AddWithValue("@lightLevel", iteratorDump[4]);
-                    command.Parameters.AddWithValue("@statusCode", iteratorDump[7].Trim());
+                    command.Parameters.AddWithValue("@ppm", fields[1]);
+                    command.Parameters.AddWithValue("@r2", fields[2]);
+                    command.Parameters.AddWithValue("@distance", fields[3]);
+                    command.Parameters.AddWithValue("@lightLevel", fields[4]);
+                    command.Parameters.AddWithValue("@statusCode", fields[7].Trim());
                     command.Parameters.AddWithValue("@serialKey", MiscSet.Default.GfType);
                     break;
 
@@ -422,11 +407,11 @@ namespace BELRINIX.Connection
                     sql = "INSERT INTO gfdbg (Temp, Cycle, Date_time, Cal, Ref, Sta, serial_key, id_setup) Values (" +
                         "@temp,@cycle,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", new CultureInfo("en-US")) + "'" +
                         ",@cal,@ref,@sta,@serialKey," + DbID + ");";
-                    command.Parameters.AddWithValue("@temp", iteratorDump[1]);
-                    command.Parameters.AddWithValue("@cycle", iteratorDump[2]);
-                    command.Parameters.AddWithValue("@cal", iteratorDump[3]);
-                    command.Parameters.AddWithValue("@ref", iteratorDump[4]);
-                    command.Parameters.AddWithValue("@sta", iteratorDump[5]);
+                    command.Parameters.AddWithValue("@temp", fields[1]);
+                    command.Parameters.AddWithValue("@cycle", fields[2]);
+                    command.Parameters.AddWithValue("@cal", fields[3]);
+                    command.Parameters.AddWithValue("@ref", fields[4]);
+                    command.Parameters.AddWithValue("@sta", fields[5]);
                     command.Parameters.AddWithValue("@serialKey", MiscSet.Default.GfType);
                     break;
 
@@ -436,7 +421,7 @@ namespace BELRINIX.Connection
                     sql = "INSERT INTO gfdac (dac_" + BELRINIXStatic.CurrentPath.PathName +
                         ", Date_time, serial_key,id_setup) Values (@dac,'" +
                         DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", new CultureInfo("en-US")) + "',@serialKey,"+DbID+");";
-                    command.Parameters.AddWithValue("@dac", iteratorDump[1]);
+                    command.Parameters.AddWithValue("@dac", fields[1]);
                     command.Parameters.AddWithValue("@serialKey", MiscSet.Default.GfType);
                     break;
             }
