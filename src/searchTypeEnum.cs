@@ -1,7 +1,3 @@
-using System.Windows.Forms;
-using MySql.Data.MySqlClient;
-using BELRINIX.Misc;
-
 namespace BELRINIX {
     /// <summary>
     /// Members take values 0 to 3 in order; reordering changes them.

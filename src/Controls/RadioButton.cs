@@ -20,20 +20,20 @@ namespace BELRINIX.Controls {
         }
 
         protected override void OnPaint(PaintEventArgs e) {
-            Size Text = TextRenderer.MeasureText(this.Text, this.Font);
-            Rectangle TheText = this.ClientRectangle;
+            Size textSize = TextRenderer.MeasureText(this.Text, this.Font);
+            Rectangle textArea = this.ClientRectangle;
             // The text starts 30 pixels right of the control's left edge, leaving room for the icon
             // drawn near it.
-            TheText.X = TheText.X + 30;
-            TheText.Width = Text.Width + 50;
-            TheText.Height = Text.Height;
+            textArea.X = textArea.X + 30;
+            textArea.Width = textSize.Width + 50;
+            textArea.Height = textSize.Height;
             // The full background is filled first so that the text and icon are drawn on top of
             // it.
             e.Graphics.FillRectangle(new SolidBrush(this.BackColor), this.DisplayRectangle);
             if (this.Enabled)
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), TheText);
+                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textArea);
             else
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(SystemColors.InactiveCaptionText), TheText);
+                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(SystemColors.InactiveCaptionText), textArea);
 
             if (this.Checked) {
                 // The checked and unchecked icons use different X offsets, -3 and -2.

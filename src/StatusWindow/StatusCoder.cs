@@ -44,8 +44,7 @@ namespace BELRINIX.StatusWindow
                 String binary = "";
                 for (int i = 0; i < 4; i++)
                 {
-                    bool found = usableError.Contains(i + j * 4);
-                    if (found)
+                    if (usableError.Contains(i + j * 4))
                     {
                         binary = "1" + binary;
                     }
